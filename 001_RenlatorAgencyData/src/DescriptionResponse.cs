@@ -1,0 +1,13 @@
+using Renlator.Agency.Framework.BaseObjects;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// General description text for the item with this Id.
+    /// </summary>
+    public class DescriptionResponse
+    {
+        public int Id { get; set; }        
+        public string General { get; set; }        
+    }
+}

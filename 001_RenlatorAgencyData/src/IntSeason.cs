@@ -1,0 +1,12 @@
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Season lookup entry identified by RecId, with a code and a name.
+    /// </summary>
+    public class IntSeason
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using Renlator.Agency.Data;
+
+namespace Renlator.Agency.Integrations.Configs
+{
+    /// <summary>
+    /// Database-backed settings; DataSource and InitialCatalog point at the partner database.
+    /// </summary>
+    public class RenlatorIntegrationConfig : IIntegrationConfig
+    {
+        public string BaseUrl { get; set; }
+        public string Password { get; set; }
+        public string Username { get; set; }
+        public string DataSource { get; set; }
+        public string InitialCatalog { get; set; }
+        public int OperatorId { get; set; }
+        public string AppName { get; set; }
+        public string Config { get; set; }
+
+        /// <summary>
+        /// ConfiqId is spelled as it stands and must match whatever binds it.
+        /// </summary>
+        public int ConfiqId { get; set; }
+
+        public string FilePath { get; set; }
+        public string FileUrl { get; set; }
+    }
+}
