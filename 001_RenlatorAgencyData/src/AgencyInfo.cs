@@ -1,4 +1,3 @@
-using Renlator.Utils;
 
 namespace Renlator.Agency.Data
 {

@@ -1,4 +1,3 @@
-using Renlator.Agency.Data.Integration;
 using System;
 using System.Collections.Generic;
 

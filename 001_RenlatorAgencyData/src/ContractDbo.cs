@@ -1,6 +1,3 @@
-using Renlator.Agency.Data.Contracts;
-using Renlator.Agency.Data.Integration;
-using Renlator.Agency.Framework.Components;
 
 namespace Renlator.Agency.Data
 {

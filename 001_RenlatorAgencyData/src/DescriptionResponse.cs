@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.BaseObjects;
 
 namespace Renlator.Agency.Data
 {

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Renlator.Agency.Data.DTO;
-using Renlator.Agency.Framework.Helpers;
-using Renlator.Agency.Framework.Serialization.ExtensionTypes;
 using System;
 using System.Collections.Generic;
 namespace Renlator.Agency.Data

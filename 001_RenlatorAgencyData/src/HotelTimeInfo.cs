@@ -1,4 +1,3 @@
-using Renlator.Agency.Business.Hotel;
 using System;
 
 namespace Renlator.Agency.Data

@@ -1,4 +1,3 @@
-using Renlator.Agency.Business.Framework.System;
 using System;
 
 namespace Renlator.Agency.Data

@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.Rest;
 using System;
 
 namespace Renlator.Agency.Data

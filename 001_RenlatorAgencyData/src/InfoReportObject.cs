@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.BaseObjects;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.Rest;
 
 namespace Renlator.Agency.Data
 {

@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.Rest;
 using System.Collections.Generic;
 
 namespace Renlator.Agency.Data

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Renlator.Agency.Data.Mongo.UserManagement;
-using Renlator.Agency.Data.Mongo.UserManagement.BaseModel;
 using Renlator.Agency.Data;
 
 

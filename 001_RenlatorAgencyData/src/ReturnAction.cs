@@ -1,4 +1,3 @@
-using Renlator.Agency.Framework.Helper;
 
 namespace Renlator.Agency.Data
 {

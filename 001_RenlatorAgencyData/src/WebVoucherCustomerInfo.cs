@@ -1,5 +1,4 @@
 using System;
-using Renlator.Utils;
 
 namespace Renlator.Agency.Data
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Renlator.Framework;
 
 namespace Renlator.Agency.Data
 {

@@ -1,5 +1,3 @@
-using Renlator.Agency.Framework.BaseObjects;
-using Renlator.Agency.Framework.Common;
 using System;
 using System.Collections.Generic;
 

@@ -9,8 +9,8 @@ namespace Renlator.Agency.Data.Validations
 		  // TableName must be non-blank and at most 50 characters, so a 51-character name fails.
 		  RuleFor(log => log.TableName)
 			.NotEmpty()
-			.Length(0, 50)
-			.WithMessage("Tablo adı boş olamaz");
+			.WithMessage("Tablo adı boş olamaz")
+			.Length(0, 50);
 		   
 		}
 

@@ -1,0 +1,6 @@
+namespace Renlator.Agency.Calnevex.Data
+{
+    public class CalnevexCustomer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Renlator.Agency.Data.DTO
+{
+	public class NewTemplateOwnerDTO
+	{
+	}
+}

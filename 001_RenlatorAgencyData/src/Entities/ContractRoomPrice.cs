@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the ContractRoomPrice table of the agency database (DbSet ContractRoomPrices of RenlatorAgencyEntities).
+    /// </summary>
+    public class ContractRoomPrice
+    {
+        public string AccommodationType { get; set; }
+        public string ContractPeriod { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the Country table of the agency database (DbSet Countries of RenlatorAgencyEntities).
+    /// </summary>
+    public class Country
+    {
+        public int RecId { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the CountryGroup table of the agency database (DbSet CountryGroups of RenlatorAgencyEntities).
+    /// </summary>
+    public class CountryGroup
+    {
+        public int RecId { get; set; }
+    }
+}

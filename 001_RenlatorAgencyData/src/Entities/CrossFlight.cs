@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the CrossFlight table of the agency database (DbSet CrossFlights of RenlatorAgencyEntities).
+    /// </summary>
+    public class CrossFlight
+    {
+        public string OperatorFlight { get; set; }
+    }
+}

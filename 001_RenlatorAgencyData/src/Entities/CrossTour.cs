@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the CrossTour table of the agency database (DbSet CrossTours of RenlatorAgencyEntities).
+    /// </summary>
+    public class CrossTour
+    {
+        public string TourName { get; set; }
+    }
+}

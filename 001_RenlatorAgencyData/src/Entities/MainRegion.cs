@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the MainRegion table of the agency database (DbSet MainRegions of RenlatorAgencyEntities).
+    /// </summary>
+    public class MainRegion
+    {
+        public int RecId { get; set; }
+    }
+}

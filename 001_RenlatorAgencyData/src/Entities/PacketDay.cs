@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the PacketDay table of the agency database (DbSet PacketDays of RenlatorAgencyEntities).
+    /// </summary>
+    public class PacketDay
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the PacketSpoRoomType table of the agency database (DbSet PacketSpoRoomTypes of RenlatorAgencyEntities).
+    /// </summary>
+    public class PacketSpoRoomType
+    {
+    }
+}

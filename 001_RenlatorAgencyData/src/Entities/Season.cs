@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the Season table of the agency database (DbSet Seasons of RenlatorAgencyEntities).
+    /// </summary>
+    public class Season
+    {
+        public int RecId { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the SubRegion table of the agency database (DbSet SubRegions of RenlatorAgencyEntities).
+    /// </summary>
+    public class SubRegion
+    {
+        public int RecId { get; set; }
+    }
+}

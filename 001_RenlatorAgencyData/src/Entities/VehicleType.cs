@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    /// <summary>
+    /// Row of the VehicleType table of the agency database (DbSet VehicleTypes of RenlatorAgencyEntities).
+    /// </summary>
+    public class VehicleType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace Renlator.Agency.Data
+{
+    public class WhatsAppMessageDto
+    {
+    }
+}

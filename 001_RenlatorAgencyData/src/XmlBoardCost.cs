@@ -1,0 +1,6 @@
+namespace Renlator.Agency.Data
+{
+    public class XmlBoardCost
+    {
+    }
+}
