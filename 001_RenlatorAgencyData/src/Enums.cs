@@ -341,6 +341,16 @@ namespace Renlator.Agency.Data
         Modified = 2,
         Deleted = 3,
         Selected = 4,
+        New = Added,
+        Insert = Added,
+        Update = Modified,
+        Updated = Modified,
+        Delete = Deleted,
+        // States of an action log: the request was sent, the answer came back.
+        Request = 5,
+        RequestSended = Request,
+        Response = 6,
+        ResponseReceived = Response,
     }
 
     public enum SupplierPriceTypeObject

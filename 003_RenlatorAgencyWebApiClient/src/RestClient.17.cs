@@ -6,8 +6,6 @@ using Renlator.Agency.Data;
 using Renlator.Agency.Calnevex.Data;
 
 using Newtonsoft.Json;
-using Renlator.Agency.Data.BookService;
-using Renlator.Agency.Data.TourService;
 
 namespace Renlator.Agency.WebApiClient
 {

@@ -11,11 +11,6 @@ namespace Renlator.Agency.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>
-        /// Every public call runs through this shared instance, so it must be assigned, with its
-        /// base URL, before any method is used; otherwise Execute throws NullReferenceException.
-        /// </summary>
-        public RestSharp.RestClient Client;
 
         /// <summary>
         /// Builds a POST whose JSON body wraps the record id, the markup list and the buy/sale flag

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using RestSharp.Serialization.Xml;
 using System;
 using System.Collections.Generic;

@@ -8,6 +8,7 @@ using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Calnevex.Data;
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using RestSharp.Serializers;
 
 namespace Renlator.Agency.WebApiClient
@@ -550,12 +551,10 @@ namespace Renlator.Agency.WebApiClient
             Client.Timeout = 600000;
             var actionLog = new ActionLogItem();
             // Only calls without a B2BUser are logged, and only when the request has parameters.
-            // Parameters[0] must be the JSON body added by AddBody, because no URL segments are
-            // added to this request. Adding a segment before the body would change what gets
-            // logged.
+            // The log holds the JSON body added by AddBody.
             if (requestBase.Parameters.Any() && string.IsNullOrEmpty(request.B2BUser))
             {
-                actionLog.Content = requestBase.Parameters[0].Value.ToString();
+                actionLog.Content = GetBodyJson(requestBase);
                 actionLog.MethodName = "Reservation/GetHotelRoomPrice";
                 actionLog.ActionType = 3;
                 actionLog.RecordSource = 0;

@@ -11,13 +11,6 @@ namespace Renlator.Agency.WebApiClient {
     /// </summary>
     public partial class RestClient {
        
-        /// <summary>
-        /// Shared RestSharp client that every method in this class sends through. It must be
-        /// assigned before any call, and its base URL is prefixed to the relative routes below,
-        /// such as "Service1/UpdateRegion". Settings changed on it, like the timeout in
-        /// UpdatePacket, affect every later call on this instance.
-        /// </summary>
-        public RestSharp.RestClient Client;
 
         #region UpdateOnlyTransfer
 

@@ -14,16 +14,6 @@ namespace Renlator.Agency.WebApiClient
 	{
 		
 	
-	/// <summary>
-	/// This must be assigned, with its base URL, before any call. Every public method executes
-	/// through it, and a null Client throws NullReferenceException.
-	/// </summary>
-	public RestSharp.RestClient Client;
-	/// <summary>
-	/// This pattern is used only to format transferTime into the URL. Body objects are serialized
-	/// by the request serializer and do not use it.
-	/// </summary>
-	public string DateFormat;
 		/// <summary>
 		/// This builds the PUT that carries all three values in the query string and sends no body.
 		/// </summary>

@@ -7,6 +7,7 @@ namespace Renlator.Agency.WebApiClient
     using System.Collections.Generic;
     using Renlator.Agency.Data;
     using Renlator.Agency.Framework;
+    using Renlator.Agency.WebApiClient.Classes;
 
     public partial class RestClient
     {

@@ -1,4 +1,5 @@
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using Renlator.Agency.Data;
 using Renlator.Agency.Calnevex.Data;
 using System;

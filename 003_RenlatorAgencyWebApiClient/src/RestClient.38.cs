@@ -1,10 +1,12 @@
 using Newtonsoft.Json;
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using RestSharp.Deserializers;
 using RestSharp.Extensions;
 using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Calnevex.Data;
+using Parameter = Renlator.Agency.Data.Parameter;
 using System;
 using System.Collections.Generic;
 

@@ -6,6 +6,7 @@ namespace Renlator.Agency.WebApiClient
     using RestSharp;
     using Renlator.Agency.Data;
     using Renlator.Agency.Framework;
+    using Renlator.Agency.WebApiClient.Classes;
     using Renlator.Agency.Calnevex.Data;
 
     public partial class RestClient

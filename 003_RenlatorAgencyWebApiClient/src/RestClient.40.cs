@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using System;

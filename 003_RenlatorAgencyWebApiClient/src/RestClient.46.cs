@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;
 using Renlator.Agency.Data;
-using Renlator.Agency.Framework.Settings;
-using Renlator.Agency.Calnevex.Data.Common;
-using Renlator.Agency.Calnevex.Data.Payment;
 using RestSharp;
 using RestSharp.Authenticators;
 using RestSharp.Serializers;
 using RestSharp.Serialization.Xml;
 
 using System.Net;
-using Renlator.Agency.Calnevex.Data.Transfer;
 using Newtonsoft.Json;
 
 namespace Renlator.Agency.WebApiClient

@@ -14,12 +14,6 @@ namespace Renlator.Agency.WebApiClient
     public partial class RestClient
     {
 
-        /// <summary>
-        /// The RestSharp client shared by every call in this class. It must be assigned, with its
-        /// base URL, before any method runs; otherwise Execute throws NullReferenceException. Its
-        /// use from several threads at once rests on RestSharp's own guarantees.
-        /// </summary>
-        public RestSharp.RestClient Client;
 
         private RestRequest GetCountriesForLanguageRestRequest(string cultureCode)
         {

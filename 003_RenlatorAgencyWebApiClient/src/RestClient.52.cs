@@ -62,7 +62,7 @@ namespace Renlator.Agency.WebApiClient
             var actionRequest = new ActionLogItem();
             if (request.Parameters.Any())
             {
-                actionRequest.Content = request.Parameters[0].Value.ToString();
+                actionRequest.Content = GetBodyJson(request);
                 actionRequest.MethodName = "Service2/InsertWebReservation";
                 actionRequest.ActionType = ActionType.Insert;
                 actionRequest.RecordSource = RecordSource.Web;

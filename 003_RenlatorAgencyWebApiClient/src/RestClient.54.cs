@@ -98,7 +98,7 @@ namespace Renlator.Agency.WebApiClient
             if (request.Parameters.Any())
             {
                 parameters = new ActionLogRequest();
-                parameters.Content = request.Parameters[0].Value.ToString();
+                parameters.Content = GetBodyJson(request);
                 parameters.UserName = UserName;
                 parameters.MethodName = "UpdateReservation";
                 if (oReservation != null)

@@ -467,9 +467,6 @@ namespace Renlator.Agency.WebApiClient
             var request = new RestRequest("Integratiion/InsertReservationForIntegration?UserName={UserName}&Password={Password}&voucherNo={voucherNo}&quotaAlert={quotaAlert}&voucherControl={voucherControl}", Method.POST, DataFormat.Xml);
             request.RequestFormat = DataFormat.Json;
             request.JsonSerializer = new JsonSerializer();
-            // The body is added before any URL segment on purpose. InsertReservationForIntegration
-            // logs Parameters[0] as the request content, so adding a segment first would log that
-            // segment's value instead of the reservation list.
             request.AddBody(oReservation);
             request.AddUrlSegment("UserName", UserName.ToString());
             request.AddUrlSegment("Password", Password.ToString());
@@ -495,9 +492,8 @@ namespace Renlator.Agency.WebApiClient
             // so this branch always runs. It guards the index into Parameters below.
             if (request.Parameters.Any())
             {
-                // Parameters[0] is the body added first in the builder, so the log holds the
-                // serialized reservation list.
-                actionLog.Content = request.Parameters[0].Value.ToString();
+                // The log holds the serialized reservation list.
+                actionLog.Content = GetBodyJson(request);
                 actionLog.MethodName = "Integratiion/InsertReservationForIntegration";
                 actionLog.ActionType = 2;
                 actionLog.RecordSource = 0;

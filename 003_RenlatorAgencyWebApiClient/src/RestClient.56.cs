@@ -409,10 +409,8 @@ namespace Renlator.Agency.WebApiClient
             // with no RecId, MethodName or Content set.
             if (clientRequest.Parameters.Any())
             {
-                // Parameters[0] is the JSON body added by AddBody, since the resource has no URL
-                // segments. Its string form is what the log stores as Content. The index depends
-                // on AddBody being the first parameter added to this request.
-                actionlog.Content = clientRequest.Parameters[0].Value.ToString();
+                // The JSON body added by AddBody is what the log stores as Content.
+                actionlog.Content = GetBodyJson(clientRequest);
                 actionlog.MethodName = "Integratiion/GetSpoList";
                 // The call is logged as ActionType.GET even though it is sent with Method.POST.
                 // Anything that filters the log by action type sees it as a GET.
@@ -606,10 +604,10 @@ namespace Renlator.Agency.WebApiClient
 
             if (clientRequest.Parameters.Any())
             {
-                // Same logging sequence as GetSpoListForIntegration. Parameters[0] is the
-                // serialized IntegrationContractRequest body. A request-stage entry is saved
+                // Same logging sequence as GetSpoListForIntegration, with the serialized
+                // IntegrationContractRequest body. A request-stage entry is saved
                 // first, and its RecId is reused by the response-stage save.
-                actionlog.Content = clientRequest.Parameters[0].Value.ToString();
+                actionlog.Content = GetBodyJson(clientRequest);
                 actionlog.MethodName = "Integratiion/GetContractList";
                 actionlog.ActionType = (int)ActionType.GET;
                 actionlog.RecordSource = (int)RecordSource.Web;
@@ -689,10 +687,10 @@ namespace Renlator.Agency.WebApiClient
 
             if (clientRequest.Parameters.Any())
             {
-                // Same logging sequence as the other logged calls. Parameters[0] is the serialized
-                // IntegrationPacketRequest body, and MethodName repeats the resource path by hand.
+                // Same logging sequence as the other logged calls, with the serialized
+                // IntegrationPacketRequest body; MethodName repeats the resource path by hand.
                 // Keep the two strings in step if the route changes.
-                actionlog.Content = clientRequest.Parameters[0].Value.ToString();
+                actionlog.Content = GetBodyJson(clientRequest);
                 actionlog.MethodName = "Integratiion/GetPackets";
                 actionlog.ActionType = (int)ActionType.GET;
                 actionlog.RecordSource = (int)RecordSource.Web;

@@ -4,12 +4,10 @@ using System.Net;
 using RestSharp.Serializers;
 using Newtonsoft.Json;
 using Renlator.Agency.Data;
-using Revenue = Renlator.Agency.Data.Revenue;
 using Renlator.Agency.Calnevex.Data;
 using Renlator.Agency.Framework;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
-using RestSharp.Serializers.Xml;
 
 namespace Renlator.Agency.WebApiClient
 {

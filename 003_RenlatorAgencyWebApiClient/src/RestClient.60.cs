@@ -267,7 +267,7 @@ namespace Renlator.Agency.WebApiClient
             // Replaces the shared informationClient with a fresh client bound to baseUrl and an
             // empty cookie jar; every later hotel-information call (markets, hotels, rooms,
             // invoices, sales, confirmations) goes through this instance, so it must run first.
-            informationClient = new RestSharp.RestClient(baseUrl);
+            informationClient = new Classes.UrlSegmentRestClient(baseUrl);
             informationClient.CookieContainer = new System.Net.CookieContainer();
             var request = GetAuthorizationTokenRestRequest(appKey, secretKey);
             var response = informationClient.Execute(request);

@@ -14,17 +14,6 @@ namespace Renlator.Agency.WebApiClient
     public partial class RestClient
     {
         #region base
-        /// <summary>
-        /// Every method below sends through this one client, so its base URL and settings apply to
-        /// every call. It must be set before the first call, or Execute is called on null.
-        /// </summary>
-        public RestSharp.RestClient Client;        
-        /// <summary>
-        /// Every DateTime sent in a URL is formatted with this pattern in the current culture, so
-        /// it must match what the service parses. If it is null, DateTime.ToString falls back to
-        /// the general "G" format, whose shape depends on the culture.
-        /// </summary>
-        public string DateFormat;  
         #endregion
         /// <summary>
         /// Builds the request but does not send it. The three values replace the braced tokens in

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using RestSharp;
+using Renlator.Agency.WebApiClient.Classes;
 using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Calnevex.Data;

@@ -4,7 +4,6 @@ using System.Net;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Data;
 using Newtonsoft.Json;
-using Renlator.Agency.Calnevex.Data.EDatatable;
 using RestSharp;
 
 namespace Renlator.Agency.WebApiClient

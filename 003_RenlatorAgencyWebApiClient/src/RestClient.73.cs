@@ -3,6 +3,7 @@ namespace Renlator.Agency.WebApiClient
     using Renlator.Agency.Data;
     using Renlator.Agency.Data.DTO;
     using Renlator.Agency.Framework;
+    using Renlator.Agency.WebApiClient.Classes;
     using System;
     using System.Collections.Generic;
     using System.Net;

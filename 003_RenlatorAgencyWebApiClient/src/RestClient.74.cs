@@ -12,15 +12,7 @@ namespace Renlator.Agency.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>
-        /// rest client
-        /// </summary>
-        public RestSharp.RestClient Client;
 
-        /// <summary>
-        /// date formatting
-        /// </summary>
-        public string DateFormat;
 
         /// <summary>
         /// gets survey types

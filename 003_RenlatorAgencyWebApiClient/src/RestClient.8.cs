@@ -12,15 +12,7 @@ namespace Renlator.Agency.WebApiClient
     /// </summary>
     public partial class RestClient
     {
-        /// <summary>
-        /// The client
-        /// </summary>
-        public RestSharp.RestClient Client;
 
-        /// <summary>
-        /// The date format
-        /// </summary>
-        public String DateFormat;
 
         /// <summary>
         /// Gets the flight package list.

@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class BoardCost
     {
+        public int? BoardId { get; set; }
     }
 }

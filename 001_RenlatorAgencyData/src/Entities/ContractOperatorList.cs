@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ContractOperatorList
     {
+        public int? OperatorId { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ContractRoomType
     {
+        public int? HotelRoomTypeId { get; set; }
     }
 }

@@ -8,8 +8,11 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class Region
     {
+        public int MainRegionId { get; set; }
         public int RecId { get; set; }
         public string RegionCode { get; set; }
+        public string RegionName { get; set; }
         public string SubRegion { get; set; }
+        public int SubRegionId { get; set; }
     }
 }
