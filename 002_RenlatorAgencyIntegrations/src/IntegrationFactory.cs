@@ -4,6 +4,7 @@ using Renlator.Agency.WebApiClient;
 using System.Linq;
 using Renlator.Agency.Data;
 using Renlator.Agency.Integrations.Contracts;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations
 {

@@ -28,7 +28,7 @@ namespace Renlator.Agency.Integrations.Contracts
         /// The config argument is never read here. Unlike the parameterless constructor, this one
         /// leaves Defination null, so a subclass using it must set Defination itself.
         /// </summary>
-        public ContractBase(IIntegrationConfig config)
+        public ContractBase(Renlator.Agency.Data.IIntegrationConfig config)
         {
             InitializeObject();
         }

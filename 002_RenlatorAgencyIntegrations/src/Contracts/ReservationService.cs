@@ -4,7 +4,6 @@ using Renlator.Agency.Data;
 using Renlator.Agency.WebApiClient;
 using Renlator.Agency.Framework;
 using System.Linq;
-using Renlator.Agency.Framework.Extensions;
 using System.Text.RegularExpressions;
 
 namespace Renlator.Agency.Integrations.Contracts {
@@ -17,7 +16,7 @@ namespace Renlator.Agency.Integrations.Contracts {
         public abstract NotificationForWeb SaveReservation(Data.ReservationDto res);
         public abstract WebMessage ChangeReservationStatus(Data.ReservationDto res);
         public abstract WebMessage Validate(Data.ReservationDetailDto reservation);
-        public abstract void Config(IIntegrationConfig config);
+        public abstract void Config(Renlator.Agency.Data.IIntegrationConfig config);
         public abstract WebMessage ShareReservationDetail(String voucher, int operatorId);
 
         protected List<RoomAdult> AdultTypeList;
@@ -31,7 +30,7 @@ namespace Renlator.Agency.Integrations.Contracts {
             InitializeObject();
         }
 
-        public ReservationService(RestClient client, IIntegrationConfig config) {
+        public ReservationService(RestClient client, Renlator.Agency.Data.IIntegrationConfig config) {
             _client = client;
             InitializeObject();
         }

@@ -8,6 +8,7 @@ using WebClient = Renlator.Agency.WebApiClient;
 using WebApi = Renlator.Agency.Integrations.Contracts;
 using GwServices = Renlator.Agency.Integrations.Model;
 using Renlator.Agency.Integrations.Configs;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {

@@ -10,6 +10,7 @@ using System.Net;
 using System.Text;
 using System.Xml.Linq;
 using System.Linq;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {

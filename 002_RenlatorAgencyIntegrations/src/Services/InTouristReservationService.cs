@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {
@@ -40,6 +41,12 @@ namespace Renlator.Agency.Integrations.Services
                 MultipleActiveResultSets = true
             };
             _cmd = new Command(datastring.ConnectionString);
+        }
+
+        public override WebMessage ChangeReservationStatus(ReservationDto res)
+        {
+            WebMessage wm = new WebMessage();
+            return wm;
         }
 
         private SqlConnectionStringBuilder datastring;

@@ -1,5 +1,4 @@
 using Renlator.Agency.Data;
-using Renlator.Agency.Data.Helpers;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Integrations.Configs;
 using Renlator.Agency.Integrations.Contracts;
@@ -10,6 +9,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using Microsoft.Win32;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {

@@ -1,11 +1,10 @@
 using Renlator.Agency.Data;
 using Renlator.Agency.Integrations.Configs;
 using Renlator.Agency.Integrations.Contracts;
-using Renlator.Agency.Integrations.Mapping.BM;
 using Renlator.Agency.WebApiClient;
-using Renlator.Library;
 using System.Collections.Generic;
 using System.Linq;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {

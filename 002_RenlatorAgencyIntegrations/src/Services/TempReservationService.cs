@@ -7,11 +7,19 @@ using Renlator.Library.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {
     public class TempReservationService : ReservationService
     {
+        Configs.TempIntegrationConfig _config;
+
+        public override void Config(IIntegrationConfig config)
+        {
+            _config = (Configs.TempIntegrationConfig)config;
+        }
+
         public TempReservationService(RestClient client, IIntegrationConfig config) : base(client, config)
         {
         }

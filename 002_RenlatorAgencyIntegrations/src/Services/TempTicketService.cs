@@ -1,7 +1,6 @@
 using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using Renlator.Agency.Integrations.Contracts;
-using Renlator.Agency.Integrations.Helpers;
 using Renlator.Agency.WebApiClient;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,10 @@
 using Renlator.Agency.Data;
 using Renlator.Agency.Integrations.Contracts;
-using Renlator.Agency.Library;
 using Renlator.Agency.WebApiClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {

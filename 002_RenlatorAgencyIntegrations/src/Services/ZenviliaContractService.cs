@@ -4,6 +4,7 @@ using Renlator.Agency.Integrations.Contracts;
 using Renlator.Agency.WebApiClient;
 using System;
 using System.Collections.Generic;
+using IIntegrationConfig = Renlator.Agency.Data.IIntegrationConfig;
 
 namespace Renlator.Agency.Integrations.Services
 {
