@@ -60,7 +60,8 @@ namespace Renlator.Agency.Data
         Contract = 0,
         Package = 1,
         Transfer = 2,
-        StopSale = 3
+        StopSale = 3,
+        ContractSearch = 4
     }
 
     /// <summary>
@@ -232,6 +233,11 @@ namespace Renlator.Agency.Data
         Pending = 3,
         Sent = 1,
         All = 2,
+        NotSent = Pending,
+        Sending = InProgress,
+        Received = Sent,
+        Success = 4,
+        Error = 5,
     }
 
     public enum PacketStyle
@@ -388,7 +394,9 @@ namespace Renlator.Agency.Data
     public enum TransferType
     {
         Departure = 0,
-        Arrival = 1
+        Arrival = 1,
+        DepartureTransfer = Departure,
+        ArrivalTransfer = Arrival
     }
 
     /// <summary>

@@ -5,8 +5,8 @@ namespace Renlator.Agency.Data
 {
     public class NotificationForWeb
     {
-        public List<string> Descriptions { get; set; } = new List<string>();
-        public List<string> Errors { get; set; } = new List<string>();
+        public List<WebMessage> Descriptions { get; set; } = new List<WebMessage>();
+        public List<WebMessage> Errors { get; set; } = new List<WebMessage>();
         public bool IsSuccess { get; set; }
     }
 }

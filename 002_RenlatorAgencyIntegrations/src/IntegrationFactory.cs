@@ -75,6 +75,7 @@ namespace Renlator.Agency.Integrations
             {
                 var provider = CreatePriceProvider(config);
                 provider.Client = Client;
+                provider.Defination = Defination;
                 notification = provider.CreateStopSale(contract);
             }
 

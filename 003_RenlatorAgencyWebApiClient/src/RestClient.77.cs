@@ -26,6 +26,7 @@ namespace Renlator.Agency.WebApiClient
         {
             UserName = userName;
             Password = password;
+            Client.CookieContainer = new System.Net.CookieContainer();
         }
 
         /// <summary>

@@ -8,6 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class Board
     {
+        public string Code { get; set; }
         public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace Renlator.Agency.Data
     public class BoardCost
     {
         public int? BoardId { get; set; }
+        public bool? MainBoard { get; set; }
     }
 }

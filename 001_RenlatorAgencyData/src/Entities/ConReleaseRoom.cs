@@ -8,5 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ConReleaseRoom
     {
+        public int RecId { get; set; }
+        public int? ReleaseId { get; set; }
+        public int? RoomTypeId { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace Renlator.Agency.Data
         public byte? CurrencyRateType { get; set; }
         public byte? ExchangeRateType { get; set; }
         public int? HotelId { get; set; }
-        public bool IsApplyForWeb { get; set; }
+        public bool? IsApplyForWeb { get; set; }
         public byte? MinStayDay { get; set; }
         public int? OptionDay { get; set; }
         public int? PaymentDay { get; set; }

@@ -8,5 +8,10 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ContractMinStay
     {
+        public DateTime BeginDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+        public int MinStay { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ContractPeriod
     {
+        public byte? AccommodationType { get; set; }
+        public double? BasicRoomPrice { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -10,5 +10,10 @@ namespace Renlator.Agency.Data
     {
         public string AccommodationType { get; set; }
         public string ContractPeriod { get; set; }
+        public int? ContractPeriodId { get; set; }
+        public double? Multiplier { get; set; }
+        public int RecId { get; set; }
+        public double? RoomPrice { get; set; }
+        public double? Value { get; set; }
     }
 }

@@ -8,6 +8,10 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class ContractRoomType
     {
+        public List<AccommodationType> AccommodationTypes { get; set; } = new List<AccommodationType>();
+        public List<ContractPeriod> ContractPeriods { get; set; } = new List<ContractPeriod>();
+        public int? HotelId { get; set; }
+        public HotelRoomType HotelRoomType { get; set; }
         public int? HotelRoomTypeId { get; set; }
     }
 }

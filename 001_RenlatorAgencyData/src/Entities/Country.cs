@@ -8,6 +8,9 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class Country
     {
+        public string CountryCode { get; set; }
+        public int? CountryGroup { get; set; }
+        public string CountryName { get; set; }
         public int RecId { get; set; }
     }
 }

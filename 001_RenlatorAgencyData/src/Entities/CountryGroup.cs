@@ -8,6 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class CountryGroup
     {
+        public string CountryGroupCode { get; set; }
+        public string CountryGroupName { get; set; }
         public int RecId { get; set; }
     }
 }

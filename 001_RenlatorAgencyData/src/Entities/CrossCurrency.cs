@@ -8,6 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class CrossCurrency
     {
+        public int CurrencyId { get; set; }
         public string CurrencyName { get; set; }
     }
 }

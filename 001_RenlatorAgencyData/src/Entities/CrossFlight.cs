@@ -8,6 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class CrossFlight
     {
+        public int? FlightId { get; set; }
         public string OperatorFlight { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class CrossGuide
     {
+        public int GuideId { get; set; }
         public string GuideName { get; set; }
     }
 }

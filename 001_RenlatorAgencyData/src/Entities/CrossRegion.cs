@@ -9,5 +9,6 @@ namespace Renlator.Agency.Data
     public class CrossRegion
     {
         public string OperatorRegionCode { get; set; }
+        public int? RegionRecId { get; set; }
     }
 }

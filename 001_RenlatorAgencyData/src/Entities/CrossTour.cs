@@ -8,6 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class CrossTour
     {
+        public int TourId { get; set; }
         public string TourName { get; set; }
     }
 }

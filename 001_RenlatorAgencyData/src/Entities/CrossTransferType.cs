@@ -9,5 +9,6 @@ namespace Renlator.Agency.Data
     public class CrossTransferType
     {
         public string OperatorTransferType { get; set; }
+        public int? TransferTypeId { get; set; }
     }
 }

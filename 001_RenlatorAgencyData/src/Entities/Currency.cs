@@ -8,6 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class Currency
     {
+        public string CurencyCode { get; set; }
+        public string CurrencyName { get; set; }
         public int RecId { get; set; }
     }
 }

@@ -8,5 +8,11 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class InvoiceCalcControl
     {
+        public double? Amount { get; set; }
+        public int? BuySale { get; set; }
+        public bool? Lock { get; set; }
+        public int RecId { get; set; }
+        public int? RoundTrip { get; set; }
+        public int? ServiceType { get; set; }
     }
 }

@@ -10,11 +10,12 @@ namespace Renlator.Agency.Data
     {
         public int? ArrivalFlight { get; set; }
         public string Code3 { get; set; }
-        public int? Confirme { get; set; }
+        public byte? Confirme { get; set; }
+        public int? CountryId { get; set; }
         public int? DepartureFlight { get; set; }
         public List<OperatorAirPort> OperatorAirPorts { get; set; } = new List<OperatorAirPort>();
         public string OperatorCode { get; set; }
-        public int? RecId { get; set; }
+        public int RecId { get; set; }
         public int? TransferType { get; set; }
     }
 }

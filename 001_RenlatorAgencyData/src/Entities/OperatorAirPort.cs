@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class OperatorAirPort
     {
+        public int? AirPortId { get; set; }
     }
 }

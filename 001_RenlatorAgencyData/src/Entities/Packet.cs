@@ -24,7 +24,7 @@ namespace Renlator.Agency.Data
         public short? Friday { get; set; }
         public byte? GrossTotal { get; set; }
         public int? HotelId { get; set; }
-        public bool IsApplyForWeb { get; set; }
+        public bool? IsApplyForWeb { get; set; }
         public DateTime? MaxCheckOutDate { get; set; }
         public short? Monday { get; set; }
         public List<PacketAccAdultPrice> PacketAccAdultPrices { get; set; } = new List<PacketAccAdultPrice>();
@@ -37,7 +37,7 @@ namespace Renlator.Agency.Data
         public List<PacketRoomType> PacketRoomTypes { get; set; } = new List<PacketRoomType>();
         public List<PacketSpoRoomType> PacketSpoRoomTypes { get; set; } = new List<PacketSpoRoomType>();
         public byte? PacketStyle { get; set; }
-        public int? PacketType { get; set; }
+        public short? PacketType { get; set; }
         public double? PayAmount { get; set; }
         public DateTime? PayDate { get; set; }
         public double? PayPercent { get; set; }

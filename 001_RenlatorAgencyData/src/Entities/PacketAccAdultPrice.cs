@@ -8,5 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketAccAdultPrice
     {
+        public byte? Adult { get; set; }
+        public double? Percent { get; set; }
+        public double? Price { get; set; }
     }
 }

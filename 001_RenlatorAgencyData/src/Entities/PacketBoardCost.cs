@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketBoardCost
     {
+        public int? BoardCostId { get; set; }
     }
 }

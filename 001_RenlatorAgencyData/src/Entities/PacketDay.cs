@@ -8,5 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketDay
     {
+        public short? BeginDay { get; set; }
+        public short? DayNumber { get; set; }
+        public short? EndDay { get; set; }
     }
 }

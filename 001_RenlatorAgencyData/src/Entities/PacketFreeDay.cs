@@ -8,5 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketFreeDay
     {
+        public short? BeginDay { get; set; }
+        public short? EndDay { get; set; }
+        public short? FreeDay { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketRoomPrice
     {
+        public double? Multiplier { get; set; }
+        public int? PacketPeriodId { get; set; }
+        public int RecId { get; set; }
+        public double? RoomPrice { get; set; }
+        public double? Value { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketRoomType
     {
+        public HotelRoomType HotelRoomType { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class PacketSpoRoomType
     {
+        public HotelRoomType HotelRoomType { get; set; }
+        public List<PacketAccommodationType> PacketAccommodationTypes { get; set; } = new List<PacketAccommodationType>();
+        public List<PacketPeriod> PacketPeriods { get; set; } = new List<PacketPeriod>();
     }
 }

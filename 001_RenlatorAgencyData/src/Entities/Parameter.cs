@@ -9,6 +9,6 @@ namespace Renlator.Agency.Data
     public class Parameter
     {
         public int? DefaultStopConfirmeType { get; set; }
-        public int? ReservationLockForVehicle { get; set; }
+        public bool? ReservationLockForVehicle { get; set; }
     }
 }

@@ -11,6 +11,8 @@ namespace Renlator.Agency.Data
         public Customer Customer { get; set; }
         public int CustomerId { get; set; }
         public int RecId { get; set; }
+        public Reservation Reservation { get; set; }
+        public int ReservationId { get; set; }
         public int SrcFlightId { get; set; }
         public int SrcTransfer { get; set; }
         public DateTime SrcTransferDate { get; set; }

@@ -10,7 +10,7 @@ namespace Renlator.Agency.Data
     {
         public byte AccommodationType { get; set; }
         public short Adult { get; set; }
-        public double Amount { get; set; }
+        public double? Amount { get; set; }
         public int? Authority { get; set; }
         public short Baby { get; set; }
         public int Balloon { get; set; }
@@ -40,14 +40,15 @@ namespace Renlator.Agency.Data
         public double FirstPrice { get; set; }
         public int HotelId { get; set; }
         public string HotelRemark { get; set; }
-        public int HtConfirme { get; set; }
+        public byte HtConfirme { get; set; }
+        public List<InvoiceCalcControl> InvoiceCalcControls { get; set; } = new List<InvoiceCalcControl>();
         public int InvoicePurchase { get; set; }
         public int InvoiceSale { get; set; }
-        public int OpConfirme { get; set; }
+        public byte OpConfirme { get; set; }
         public string OperatorRemark { get; set; }
         public string PacketCode { get; set; }
-        public string PrevHtKonfirme { get; set; }
-        public string PrevOpKonfirme { get; set; }
+        public byte? PrevHtKonfirme { get; set; }
+        public byte? PrevOpKonfirme { get; set; }
         public int PrintState { get; set; }
         public int Quata { get; set; }
         public int RecId { get; set; }
@@ -57,7 +58,7 @@ namespace Renlator.Agency.Data
         public List<ResDailyDetail> ResDailyDetails { get; set; } = new List<ResDailyDetail>();
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get; set; } = new List<ReservationDetailCustomer>();
         public int ReservationStatus { get; set; }
-        public int ReservationType { get; set; }
+        public byte ReservationType { get; set; }
         public short? RoomNumber { get; set; }
         public int RoomTypeId { get; set; }
         public byte SaleAccommodationType { get; set; }

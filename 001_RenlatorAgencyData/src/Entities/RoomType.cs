@@ -8,6 +8,9 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class RoomType
     {
+        public string Code { get; set; }
         public int RecId { get; set; }
+        public string Remark { get; set; }
+        public byte? StdFam { get; set; }
     }
 }

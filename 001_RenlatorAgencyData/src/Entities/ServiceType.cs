@@ -10,6 +10,7 @@ namespace Renlator.Agency.Data
     {
         public string Code { get; set; }
         public string Code3 { get; set; }
+        public int RecId { get; set; }
         public int SType { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class StopSaleRoom
     {
+        public int? RoomTypeId { get; set; }
+        public List<StopSaleRoomAccAccomodation> StopSaleRoomAccAccomodations { get; set; } = new List<StopSaleRoomAccAccomodation>();
     }
 }

@@ -8,5 +8,7 @@ namespace Renlator.Agency.Data
     /// </summary>
     public class StopSaleRoomAccAccomodation
     {
+        public byte? Accomodation { get; set; }
+        public int RecId { get; set; }
     }
 }

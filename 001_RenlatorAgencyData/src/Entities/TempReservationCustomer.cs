@@ -20,8 +20,8 @@ namespace Renlator.Agency.Data
         public string DepFlightTo { get; set; }
         public string DepFlightType { get; set; }
         public string FirstName { get; set; }
-        public bool HasArrivalTransfer { get; set; }
-        public bool HasDepartureTransfer { get; set; }
+        public bool? HasArrivalTransfer { get; set; }
+        public bool? HasDepartureTransfer { get; set; }
         public string LastName { get; set; }
         public string PassNo { get; set; }
         public string PassSerial { get; set; }

@@ -165,13 +165,13 @@ namespace Renlator.Agency.Integrations.Contracts {
             string prefix4 = AdultTypeList4.Select(r => r.Remark).Aggregate((f, l) => f + "|" + l);
             string prefix5 = AdultTypeList5.Select(r => r.Remark).Aggregate((f, l) => f + "|" + l);
 
-            // An extra-bed double is rewritten as "3 PAX" so that the adult pattern can read it as
+            // An extra-bed double is rewritten as "3 ADULT" so that the adult pattern reads it as
             // three guests.
             if(acc.Contains("DBL+EXT BED")){
-                acc = acc.Replace("DBL+EXT BED", "3 PAX");
+                acc = acc.Replace("DBL+EXT BED", "3 ADULT");
             }
             if (acc.Contains("DBL+EXT.BED")) {
-                acc = acc.Replace("DBL+EXT.BED", "3 PAX");
+                acc = acc.Replace("DBL+EXT.BED", "3 ADULT");
             }
 
             // Room text is matched against adult tokens such as "2 ADULT", "2ADLT", "2A" or

@@ -800,6 +800,7 @@ namespace Renlator.Agency.Integrations.Services
                     ac.Adult = (byte)item.Accomodation.Value;
                     icRoom.Accommodations.Add(ac);
                 }
+                stopSale.RoomsList.Add(icRoom);
             }
             result = RenlatorClient.AddStopSale(stopSale);
 

@@ -423,7 +423,7 @@ namespace Renlator.Agency.Integrations.Services
                         }
                         if (hasReturn)
                         {
-                            List<string> properties = new List<string>() { "CheckoutDate", "DepartureDate", "HotelId", "DepartureTransferType", "HasDepartureTransfer" };
+                            List<string> properties = new List<string>() { "CheckOutDate", "DepartureDate", "HotelId", "DepartureTransferType", "HasDepartureTransfer" };
                             if (Compare(room, properties))
                             {
                                 message.Description += " Rezervasyona Dönüş Araç ataması yapılmış değiştiremezsiniz !";
