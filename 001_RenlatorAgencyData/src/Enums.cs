@@ -235,9 +235,10 @@ namespace Renlator.Agency.Data
         All = 2,
         NotSent = Pending,
         Sending = InProgress,
-        Received = Sent,
-        Success = 4,
-        Error = 5,
+        // The partner's answers: it took the record, or refused it.
+        Received = 4,
+        Success = 5,
+        Error = 6,
     }
 
     public enum PacketStyle
