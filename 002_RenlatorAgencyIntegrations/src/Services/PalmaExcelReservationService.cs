@@ -579,9 +579,9 @@ namespace Renlator.Agency.Integrations.Services
                 }
 
                 reservation.Authority = Defination.Authority.RecId;
-                // BeginDate takes the latest check-in of the rooms and EndDate the latest
+                // BeginDate takes the earliest check-in of the rooms and EndDate the latest
                 // checkout.
-                reservation.BeginDate = reservation.Rooms.Max(r => r.CheckinDate);
+                reservation.BeginDate = reservation.Rooms.Min(r => r.CheckinDate);
                 reservation.EndDate = reservation.Rooms.Max(r => r.CheckoutDate);
                 result.Add(reservation);
             }
