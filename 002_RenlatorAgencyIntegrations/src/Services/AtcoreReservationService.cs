@@ -332,9 +332,9 @@ namespace Renlator.Agency.Integrations.Services
 
                     }
                 }
-                // The begin and end dates are the latest check-in and the latest check-out across
-                // the rooms. Max throws when a reservation produced no rooms.
-                resDto.BeginDate = resDto.Rooms.Max(r => r.CheckinDate);
+                // The begin date is the earliest check-in and the end date the latest check-out
+                // across the rooms. Min and Max throw when a reservation produced no rooms.
+                resDto.BeginDate = resDto.Rooms.Min(r => r.CheckinDate);
                 resDto.EndDate = resDto.Rooms.Max(r => r.CheckoutDate);
                 list.Add(resDto);
             }
