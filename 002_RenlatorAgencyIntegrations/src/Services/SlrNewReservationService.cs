@@ -731,9 +731,9 @@ namespace Renlator.Agency.Integrations.Services
                 // A voucher made up only of skipped TR lines has no rooms and is not returned.
                 if (!res.Rooms.Any()) continue;
                 res.Authority = Defination.Authority.RecId;
-                // BeginDate takes the latest check-in of all rooms, and EndDate the latest
+                // BeginDate takes the earliest check-in of all rooms, and EndDate the latest
                 // check-out.
-                res.BeginDate = res.Rooms.Max(r => r.CheckinDate);
+                res.BeginDate = res.Rooms.Min(r => r.CheckinDate);
                 res.EndDate = res.Rooms.Max(r => r.CheckoutDate);
 
                 reservations.Add(res);

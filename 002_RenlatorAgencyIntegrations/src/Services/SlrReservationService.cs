@@ -755,9 +755,9 @@ namespace Renlator.Agency.Integrations.Services
                     if (resDto.Rooms.Any())
                     {
                         resDto.Authority = Defination.Authority.RecId;
-                        // BeginDate and EndDate both use the latest date: BeginDate is the latest
-                        // check-in of the voucher's rooms.
-                        resDto.BeginDate = resDto.Rooms.Select(s => s.CheckinDate).Max();
+                        // BeginDate is the earliest check-in and EndDate the latest check-out of
+                        // the voucher's rooms.
+                        resDto.BeginDate = resDto.Rooms.Select(s => s.CheckinDate).Min();
                         resDto.EndDate = resDto.Rooms.Select(s => s.CheckoutDate).Max();
                         recordlist.Add(resDto);
                     }
