@@ -235,9 +235,8 @@ namespace Renlator.Agency.Integrations.Services
         }
 
         /// <summary>
-        /// Any nonempty Description counts as a failure. Hotel, board and room messages are
-        /// assigned, so only the last of these survives, while the operator and guest messages are
-        /// appended.
+        /// Any nonempty Description counts as a failure. Every missing mapping, the operator and the
+        /// guests add their own message.
         /// </summary>
         public override WebMessage Validate(ReservationDetailDto reservation)
         {
@@ -248,11 +247,11 @@ namespace Renlator.Agency.Integrations.Services
             }
             if (reservation.BoardId == 0)
             {
-                webMessage.Description = "Pansiyon bulunamadı";
+                webMessage.Description += "Pansiyon bulunamadı";
             }
             if (reservation.RoomId == 0)
             {
-                webMessage.Description = "Oda bulunamadı ";
+                webMessage.Description += "Oda bulunamadı ";
             }
             if (reservation.OperatorId.GetValueOrDefault() == 0)
             {
@@ -381,8 +380,9 @@ namespace Renlator.Agency.Integrations.Services
                
                 // The earlier saved version of this room is an existing detail whose type is
                 // numerically at or below Cancelled and whose nonempty sourceStringId equals the
-                // new one. An empty id never matches, so such rooms are always treated as new.
-                var cancelReservation= reservation.ReservationDetails.FirstOrDefault(r => r.ReservationType <= (int)LocalReservationTypes.Cancelled && r.sourceStringId != "" && r.sourceStringId==detail.sourceStringId);             
+                // new one. An empty or missing id never matches, so such rooms are always treated
+                // as new.
+                var cancelReservation= reservation.ReservationDetails.FirstOrDefault(r => r.ReservationType <= (int)LocalReservationTypes.Cancelled && !string.IsNullOrEmpty(r.sourceStringId) && r.sourceStringId==detail.sourceStringId);             
 
                 if (cancelReservation != null)
                 {
@@ -536,7 +536,7 @@ namespace Renlator.Agency.Integrations.Services
                     // Status 1 takes the temp record out of the status-0 pull in GetReservations.
                     res.Status = 1;
                     var r = ChangeReservationStatus(res);
-                    notification.Errors.Add(r);
+                    notification.Descriptions.Add(r);
                 }
             }
             return notification;
