@@ -156,10 +156,9 @@ namespace Renlator.Agency.Integrations.Services
                 }
                 sr.Rooms = w;
 
-                // The begin and end dates from the grouping step are overwritten here. Begin
-                // becomes the latest room check-in, not the earliest, while end stays the latest
-                // check-out.
-                sr.BeginDate = sr.Rooms.Max(r => r.CheckinDate);
+                // The begin and end dates are set again from the rooms: the earliest check-in and
+                // the latest check-out.
+                sr.BeginDate = sr.Rooms.Min(r => r.CheckinDate);
                 sr.EndDate = sr.Rooms.Max(r => r.CheckoutDate);
                 //if deleted reservation not imported to system again.
                 if ((sr.Customers ?? new List<ReservationCustomerDto>()).Count == 0 &&
