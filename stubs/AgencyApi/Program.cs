@@ -1,5 +1,7 @@
 // Stand-in of the agency web API for tests and runs; this is NOT the real server.
 // Usage: AgencyApi.exe PORT RESPONSES_FOLDER
+// then run the program with http_proxy=http://127.0.0.1:PORT to answer its fixed outside hosts too
+// (responses under RESPONSES_FOLDER/HOST/..., see AgencyApiServer.cs).
 using System;
 using System.Threading;
 

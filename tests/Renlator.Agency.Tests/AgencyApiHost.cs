@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using AgencyApi;
 using Renlator.Agency.WebApiClient;
+using Xunit;
 
 namespace Renlator.Agency.Tests
 {
@@ -15,6 +16,8 @@ namespace Renlator.Agency.Tests
     {
         public string Folder { get; } = Path.Combine(Path.GetTempPath(), "agencyapi-" + Guid.NewGuid().ToString("N"));
         public AgencyApiServer Server { get; }
+        IWebProxy proxyBefore;
+        bool proxying;
 
         public AgencyApiHost()
         {
@@ -40,12 +43,28 @@ namespace Renlator.Agency.Tests
             else if (File.Exists(statusFile)) File.Delete(statusFile);
         }
 
+        /// <summary>
+        /// Makes the stand-in the process's HTTP proxy until Dispose, so the outside hosts named in the code
+        /// reach it (loopback is never proxied). Tests using it belong to the "proxy" collection, which runs alone.
+        /// </summary>
+        public AgencyApiHost AsProxy()
+        {
+            proxyBefore = WebRequest.DefaultWebProxy;
+            proxying = true;
+            WebRequest.DefaultWebProxy = new WebProxy(Server.BaseUrl);
+            return this;
+        }
+
         public ReceivedRequest Single(string route) => Server.Requests.Single(r => r.PathAndQuery.StartsWith("/" + route));
 
         public void Dispose()
         {
+            if (proxying) WebRequest.DefaultWebProxy = proxyBefore;
             Server.Dispose();
             Directory.Delete(Folder, true);
         }
     }
+
+    [CollectionDefinition("proxy", DisableParallelization = true)]
+    public class ProxyCollection { }
 }
