@@ -158,7 +158,7 @@ namespace Renlator.Agency.Integrations.Services
                 Adults = Convert.ToInt32(f.Element("Adults").Value),
                 Children = Convert.ToInt32(f.Element("Children").Value),
                 Infants = Convert.ToInt32(f.Element("Infants").Value),
-                Price = Convert.ToDouble(f.Element("Price").Value.Replace('.', ',')),
+                Price = Convert.ToDouble(f.Element("Price").Value, System.Globalization.CultureInfo.InvariantCulture),
                 Journey1 = f.Elements("Journey1").Select(r => new Journey
                 {
                     StartingPointType = r.Element("StartingPointType") != null ? r.Element("StartingPointType").Value : "",
