@@ -115,9 +115,7 @@ namespace Renlator.Agency.Integrations.Services
                     OperatorId= _config.OperatorId
                 };
                 var ticketSerial = ticket.TicketNo.Substring(0, 1);
-                // Unlike GetOnlyTickets, underscores are kept here, so a ticket number containing
-                // "_" makes Convert.ToInt32 throw.
-                var ticketNumber = ticket.TicketNo.Substring(1, ticket.TicketNo.Length - 1);
+                var ticketNumber = ticket.TicketNo.Replace("_", "").Substring(1, ticket.TicketNo.Replace("_", "").Length - 1);
                 ticket.TicketNumber = Convert.ToInt32(ticketNumber);
                 ticket.TicketSerial = ticketSerial;
 
