@@ -23,16 +23,10 @@ namespace Renlator.Agency.Tests
 
         ReservationService Job(string appName, string workbook)
         {
-            api.Respond("Service1/GetAuthoritylist.json", "[{\"RecId\":5,\"FormName\":\"Reservations\"},{\"RecId\":6,\"FormName\":\"Flights\"}]");
+            api.AnswerReservationSave();
             api.Respond("Service1/GetServiceTypeList.json", "[{\"RecId\":31,\"SType\":1,\"Code\":\"NO\"}]");
             api.Respond("Service1/GetOperatorlist.json", "[{\"RecId\":7,\"OperatorCode\":\"TUI\",\"TransferType\":2}]");
-            api.Respond("Service1/GetVoucher.json", "[]");
-            api.Respond("Report/GetContractId.json", "[101]");
-            api.Respond("Report/GetContractCalcAge.txt", "1");
-            api.Respond("Report/CheckContractAccState.txt", "True");
-            api.Respond("Reservation/GetReservationByVoucher.json", "null");
             api.Respond("Reservation/SearchHotels.json", "[{\"Detail\":[{\"Amount\":100,\"Extra\":0}],\"PriceCustomer\":[{\"Type\":1,\"Price\":50}]}]");
-            api.Respond("Reservation/UpdateReservation.json", "{\"ErrorType\":0}");
             var job = new IntegrationFactory { Client = api.Client() }.CreateReservationProvider(new IntegrationConfig
             {
                 AppName = appName, OperatorId = 7, Config = "FileUrl=ftp://partner/" + workbook,

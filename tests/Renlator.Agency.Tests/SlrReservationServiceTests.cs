@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using Renlator.Agency.Data;
 using Xunit;
 
@@ -93,6 +94,23 @@ namespace Renlator.Agency.Tests
             Assert.Equal(3, reservations[2].Rooms.Single().ReservationType);
         }
 
+        /// <summary>
+        /// The first booking is saved with both rooms, the unmapped one is refused, and the
+        /// cancellation is saved on its own; gives the cancelled stored detail.
+        /// </summary>
+        JToken AssertSavedRefusedAndCancelled(NotificationForWeb saved, NotificationForWeb unmapped, NotificationForWeb cancelled)
+        {
+            Assert.True(saved.IsSuccess);
+            Assert.Empty(saved.Errors);
+            Assert.False(unmapped.IsSuccess);
+            Assert.Equal("Otel BulunamadıPansiyon bulunamadıOda bulunamadı", Assert.Single(unmapped.Errors).Description);
+            Assert.True(cancelled.IsSuccess);
+            var bodies = api.Saved();
+            Assert.Equal(2, bodies.Length);
+            Assert.Equal(new[] { 120, 121 }, bodies[0]["ReservationDetails"].Select(d => (int)d["RoomTypeId"]));
+            return Assert.Single(bodies[1]["ReservationDetails"]);
+        }
+
         [Fact]
         public void TheFixedWidthFileBecomesReservationsAndTheCancellationCancelsTheStoredRoom()
         {
@@ -106,16 +124,8 @@ namespace Renlator.Agency.Tests
             AnswerStoredCancellation();
             var cancelled = service.SaveReservation(reservations[2]);
 
-            Assert.True(saved.IsSuccess);
-            Assert.Empty(saved.Errors);
-            Assert.False(unmapped.IsSuccess);
-            Assert.Equal("Otel BulunamadıPansiyon bulunamadıOda bulunamadı", Assert.Single(unmapped.Errors).Description);
-            Assert.True(cancelled.IsSuccess);
             Assert.Equal("Renlator Rezervasyon İptal Edildi", reservations[2].Rooms[0].Description);
-            var bodies = api.Saved();
-            Assert.Equal(2, bodies.Length);
-            Assert.Equal(new[] { 120, 121 }, bodies[0]["ReservationDetails"].Select(d => (int)d["RoomTypeId"]));
-            var stored = Assert.Single(bodies[1]["ReservationDetails"]);
+            var stored = AssertSavedRefusedAndCancelled(saved, unmapped, cancelled);
             Assert.Equal("900 type 3 confirm 3/3 state 2", $"{stored["RecId"]} type {stored["ReservationType"]} confirm {stored["HtConfirme"]}/{stored["OpConfirme"]} state {stored["State"]}");
         }
 
@@ -133,15 +143,7 @@ namespace Renlator.Agency.Tests
             AnswerStoredCancellation();
             var cancelled = service.SaveReservation(reservations[2]);
 
-            Assert.True(saved.IsSuccess);
-            Assert.Empty(saved.Errors);
-            Assert.False(unmapped.IsSuccess);
-            Assert.Equal("Otel BulunamadıPansiyon bulunamadıOda bulunamadı", Assert.Single(unmapped.Errors).Description);
-            Assert.True(cancelled.IsSuccess);
-            var bodies = api.Saved();
-            Assert.Equal(2, bodies.Length);
-            Assert.Equal(new[] { 120, 121 }, bodies[0]["ReservationDetails"].Select(d => (int)d["RoomTypeId"]));
-            var stored = Assert.Single(bodies[1]["ReservationDetails"]);
+            var stored = AssertSavedRefusedAndCancelled(saved, unmapped, cancelled);
             Assert.Equal("900 type 3 confirm 3/3 was 1/1", $"{stored["RecId"]} type {stored["ReservationType"]} confirm {stored["HtConfirme"]}/{stored["OpConfirme"]} was {stored["PrevHtKonfirme"]}/{stored["PrevOpKonfirme"]}");
         }
     }
