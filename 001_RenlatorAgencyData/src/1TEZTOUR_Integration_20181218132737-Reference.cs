@@ -780,11 +780,8 @@ namespace Renlator.Agency.Data
         {
             get
             {
-                // Seat * 100 is divided by Capacity as whole numbers before the cast, so the
-                // fraction is dropped before Math.Round runs and the result is always truncated,
-                // not rounded. Example: Seat 7, Capacity 9 gives 700 / 9 = 77, not 77.78 rounded
-                // to 78.
-                return Capacity > 0 ? Math.Round((decimal)((Seat * 100) / Capacity)) : decimal.Zero;
+                // Divided as a decimal, so Math.Round has the fraction: Seat 7 of Capacity 9 gives 78.
+                return Capacity > 0 ? Math.Round((decimal)(Seat * 100) / Capacity.Value) : decimal.Zero;
             }
         }
     }

@@ -199,10 +199,8 @@ namespace Renlator.Agency.Data
                             orgPice = Math.Ceiling(Convert.ToDouble(Convert.ToDecimal(orgPice)));
                             break;
                         case RoundTypeInfo.Floor:
-                            // Floor runs on the raw double, so a product that lands just under a
-                            // whole number, e.g. 0.7 × 100 = 70.00000000000001 is fine but 0.29 ×
-                            // 100 = 28.999999999999996, drops to 28.
-                            orgPice = Math.Floor(orgPice);
+                            // Through decimal too, so 1.15 × 100 = 114.99999999999999 floors to 115.
+                            orgPice = Math.Floor(Convert.ToDouble(Convert.ToDecimal(orgPice)));
                             break;
                         case RoundTypeInfo.Round:
                             // Halves go away from zero, e.g. 72.5 becomes 73, not the

@@ -202,7 +202,7 @@ namespace Renlator.Agency.Data
                         _orgPrice = (Math.Ceiling(Convert.ToDouble(Convert.ToDecimal(_orgPrice.GetValueOrDefault()))));
                         break;
                     case RoundTypeInfo.Floor:
-                        _orgPrice = Math.Floor(_orgPrice.GetValueOrDefault());
+                        _orgPrice = Math.Floor(Convert.ToDouble(Convert.ToDecimal(_orgPrice.GetValueOrDefault())));
                         break;
                     case RoundTypeInfo.Round:
                         // AwayFromZero rounds 12.5 to 13 and -12.5 to -13. Plain Math.Round would
@@ -246,7 +246,7 @@ namespace Renlator.Agency.Data
                         _contractPrice = (Math.Ceiling(Convert.ToDouble(Convert.ToDecimal(_contractPrice.GetValueOrDefault()))));
                         break;
                     case RoundTypeInfo.Floor:
-                        _contractPrice = Math.Floor(_contractPrice.GetValueOrDefault());
+                        _contractPrice = Math.Floor(Convert.ToDouble(Convert.ToDecimal(_contractPrice.GetValueOrDefault())));
                         break;
                     case RoundTypeInfo.Round:
                         _contractPrice = Math.Round(_contractPrice.GetValueOrDefault(), 0, MidpointRounding.AwayFromZero);
@@ -276,7 +276,7 @@ namespace Renlator.Agency.Data
                         _spoPrice = (Math.Ceiling(Convert.ToDouble(Convert.ToDecimal(_spoPrice.GetValueOrDefault()))));
                         break;
                     case RoundTypeInfo.Floor:
-                        _spoPrice = Math.Floor(_spoPrice.GetValueOrDefault());
+                        _spoPrice = Math.Floor(Convert.ToDouble(Convert.ToDecimal(_spoPrice.GetValueOrDefault())));
                         break;
                     case RoundTypeInfo.Round:
                         _spoPrice = Math.Round(_spoPrice.GetValueOrDefault(), 0, MidpointRounding.AwayFromZero);

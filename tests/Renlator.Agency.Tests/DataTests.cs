@@ -33,11 +33,24 @@ namespace Renlator.Agency.Tests
             Assert.Equal(expected, priceList.OrgPrice);
         }
 
-        [Fact]
-        public void CeilingDoesNotRaiseAWholePriceByABinaryExcess()
+        [Theory]
+        [InlineData(RoundTypeInfo.Ceiling, 1.1, 110)]
+        [InlineData(RoundTypeInfo.Floor, 1.15, 115)]
+        public void AWholePriceIsNotMovedAStepByABinaryRemainder(RoundTypeInfo round, double multiplier, double expected)
         {
-            var hotelPrice = new BgHotelPrice { RoundType = (byte)RoundTypeInfo.Ceiling, Multiplier = 1.1, BasicRoomPrice = 100 };
-            Assert.Equal(110, hotelPrice.OrgPrice);
+            var hotelPrice = new BgHotelPrice { RoundType = (byte)round, Multiplier = multiplier, BasicRoomPrice = 100 };
+            Assert.Equal(expected, hotelPrice.OrgPrice);
+
+            var priceList = new PriceList { RoundType = (byte)round, OrgPrice = multiplier * 100, ContractPrice = multiplier * 200, SpoPrice = multiplier * 100 };
+            Assert.Equal(expected, priceList.OrgPrice);
+            Assert.Equal(expected * 2, priceList.ContractPrice);
+            Assert.Equal(expected, priceList.SpoPrice);
+        }
+
+        [Fact]
+        public void ForecastPercentageRoundsTheSeatShare()
+        {
+            Assert.Equal(78m, new VehicleForeCastReport { Seat = 7, Capacity = 9 }.Percentage);
         }
 
         [Fact]
