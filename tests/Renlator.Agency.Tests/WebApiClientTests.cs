@@ -36,6 +36,18 @@ namespace Renlator.Agency.Tests
         }
 
         [Fact]
+        public void ATourLimitGetGoesOutWithItsQueryAndWithoutItsBody()
+        {
+            api.Respond("Tour/TourLimitControl.json", "[{\"Message\":\"701 full\"},{\"Message\":\"702 ok\"}]");
+            var answers = api.Client().TourLimitControl(61, new DateTime(2026, 8, 15), new List<int> { 701, 702 });
+
+            var sent = api.Single("Tour/TourLimitControl");
+            Assert.Equal("GET /Tour/TourLimitControl?TourId=61&tourdate=2026-08-15", sent.Method + " " + sent.PathAndQuery);
+            Assert.True(string.IsNullOrEmpty(sent.Body));
+            Assert.Equal(new[] { "701 full", "702 ok" }, answers.Select(a => a.Message));
+        }
+
+        [Fact]
         public void ContractsSendThePacketFilterAndReadTheCombinations()
         {
             api.Respond("Contract/GetPacketCombination.json", "[{\"RecId\":3,\"PacketId\":8,\"Name\":\"EB\"}]");

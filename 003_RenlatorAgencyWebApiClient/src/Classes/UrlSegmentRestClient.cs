@@ -9,7 +9,8 @@ namespace Renlator.Agency.WebApiClient.Classes
     /// with AddUrlSegment, as RestSharp did up to 106.5. Later versions move the query of the
     /// resource into query parameters and fill only the path; this client gives each query
     /// parameter whose value is "{name}" the URL-encoded value of the url segment "name" before
-    /// each execution, sync or async.
+    /// each execution, sync or async. Those versions also sent a GET without the body some
+    /// requests add to it, where 106.15 refuses the request; the body of a GET is left out.
     /// </summary>
     public class UrlSegmentRestClient : RestSharp.RestClient
     {
@@ -43,6 +44,7 @@ namespace Renlator.Agency.WebApiClient.Classes
 
         private static void FillQueryPlaceholders(IRestRequest request)
         {
+            if (request.Method == Method.GET) request.Parameters.RemoveAll(p => p.Type == ParameterType.RequestBody);
             var segments = request.Parameters.Where(p => p.Type == ParameterType.UrlSegment && p.Name != null).ToList();
             foreach (var parameter in request.Parameters.Where(p => p.Type == ParameterType.QueryString || p.Type == ParameterType.QueryStringWithoutEncode))
             {
