@@ -40,21 +40,29 @@ namespace Renlator.Agency.Tests
             Assert.Equal("prices built", Assert.Single(built.Descriptions).Description);
             Assert.False(refused.IsSuccess);
 
-            api.Respond("www.a2btransfers.com/xmlconf.xml", "<A2BConfResponse>"
+            api.Respond("www.a2btransfers.com/xmlconf.xml", "<A2BConfResponse><Success>true</Success>"
                 + Booking("BK1", "RETURN", "SEA", "<Date>2026-07-08</Date><To>AYT</To><GatewayInfo>XQ101</GatewayInfo>")
                 + Booking("BK2", "ARRIVAL", "NEW", "<Date></Date>") + "</A2BConfResponse>");
             api.Respond("Service1/GetOperatorlist.json", "[{\"RecId\":7,\"Code3\":\"BGT\"}]");
             api.Respond("Service1/GetAuthoritylist.json", "[{\"RecId\":3,\"FormName\":\"Other\"},{\"RecId\":5,\"FormName\":\"OnlyTransferList\"}]");
             api.Respond("Reservation/UpdateOnlyTransfer.json", "{\"ErrorType\":0,\"RecId\":60}");
-            var service = new BgContractService(new BgIntegrationConfig { OperatorId = 7 }) { Client = api.Client(), Defination = new ReservationServiceDefination() };
+            var service = (BgContractService)factory.CreatePriceProvider(new IntegrationConfig { AppName = "Bg", OperatorId = 7, Username = "a2b@agency.example", Password = "pw1" });
+            service.Client = factory.Client;
+            service.Defination = factory.Defination;
             service.Defination.CrossHotels.Add(new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = 12 });
             service.Defination.CrossFlight.AddRange(new[] { new CrossFlight { OperatorFlight = "XQ100", FlightId = 81 }, new CrossFlight { OperatorFlight = "XQ101", FlightId = 82 } });
             service.Defination.CrossTransferTypes.Add(new CrossTransferType { OperatorTransferType = "PRIVATE", TransferTypeId = 2 });
 
             var transfers = service.GetOnlyTransfers(new OnlyTransferA2Request { TranscationId = "T1", BeginDate = new DateTime(2026, 7, 1), EndDate = new DateTime(2026, 7, 8), PeriodType = "PickUp" });
             var saved = service.SaveOnlyTransfer(transfers[0]);
+            var pickups = transfers.Select(t => { t.PickupTime = new DateTime(1900, 1, 1, 8, 0, 0); t.TransferDate = new DateTime(2026, 7, 8); return service.UpdatePickupTime(t); }).ToList();
 
-            var search = api.Server.Requests.Single(r => r.PathAndQuery == "http://www.a2btransfers.com/xmlconf/");
+            Assert.All(pickups, p => Assert.True(p.IsSuccess));
+            var a2b = api.Server.Requests.Where(r => r.PathAndQuery == "http://www.a2btransfers.com/xmlconf/").ToList();
+            Assert.Equal(3, a2b.Count);
+            Assert.All(a2b, r => Assert.Contains("<Email>a2b@agency.example</Email>     <Password>pw1</Password>", r.Body));
+            Assert.Contains("<BookingID>BK2</BookingID>", a2b[2].Body);
+            var search = a2b[0];
             Assert.Equal("POST", search.Method);
             Assert.Contains("<PeriodFrom>20260701</PeriodFrom>", search.Body);
             Assert.Contains("<PeriodType>PickUp</PeriodType>", search.Body);

@@ -29,7 +29,7 @@ namespace Renlator.Agency.Tests
             api.Respond("Service1/GetHotellist.json", "[{\"RecId\":12,\"Region1\":{\"SubRegionId\":5}}]");
             api.Respond("Tour/getTourDateList.json", "[{\"RecId\":900},{\"RecId\":901}]");
             api.Respond("Tour/GetTicketByTicketNo.json", "[]");
-            var service = new TezTicketService(api.Client(), new IntegrationConfig { OperatorId = 7 });
+            var service = new TezTicketService(api.Client(), new IntegrationConfig { OperatorId = 7, Username = "agency", Password = "tez pw" });
             service.Defination.CrossHotels.Add(new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = 12 });
             service.Defination.CrossTours = new List<CrossTour> { new CrossTour { TourName = "Pamukkale", TourId = 31 } };
             service.Defination.CrossGuide = new List<CrossGuide> { new CrossGuide { GuideName = "Ali", GuideId = 4 } };
@@ -39,6 +39,7 @@ namespace Renlator.Agency.Tests
             var tickets = service.GetTickets(day);
 
             Assert.Contains(api.Server.Requests, r => r.PathAndQuery == "http://operation.tez-tour.com/excursions?date=2026-07-01");
+            Assert.Equal(2, api.Server.Requests.Count(r => r.PathAndQuery == "http://operation.tez-tour.com/login?username=agency&password=tez%20pw"));
             Assert.Equal(new[] { "A123", "B77" }, raw.Select(t => t.TicketSerial + t.TicketNumber));
             Assert.Equal(new[] { "A123", "B77" }, tickets.Select(t => t.TicketSerial + t.TicketNumber));
             Assert.Equal(new[] { 7, 7 }, raw.Select(t => t.OperatorId));

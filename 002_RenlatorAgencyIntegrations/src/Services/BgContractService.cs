@@ -85,8 +85,8 @@ namespace Renlator.Agency.Integrations.Services
             {
                 string requestValue = "<A2BConf>"
                          + "   <Authentication >"
-                         + "     <Email>reservation@touroperator.example</Email>"
-                         + "     <Password>YOUR_PASSWORD</Password>   "
+                         + "     <Email>" + _config.Username + "</Email>"
+                         + "     <Password>" + _config.Password + "</Password>   "
                          + "    </Authentication> "
                          + "       <SearchCriteria>"
                          + "        <TransactionID>CB</TransactionID>"
@@ -123,8 +123,8 @@ namespace Renlator.Agency.Integrations.Services
         {
             string requestValue = "<A2BConf>"
                                       + "   <Authentication >"
-                                      + "     <Email>reservation@touroperator.example</Email>"
-                                      + "     <Password>YOUR_PASSWORD</Password>   "
+                                      + "     <Email>" + _config.Username + "</Email>"
+                                      + "     <Password>" + _config.Password + "</Password>   "
                                       + "    </Authentication> "
                                       + "       <SearchCriteria>"
                                       + "        <TransactionID>" + request.TranscationId + "</TransactionID>"
@@ -337,12 +337,13 @@ namespace Renlator.Agency.Integrations.Services
             requestStream.Write(bytes, 0, bytes.Length);
             requestStream.Close();
 
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            if (response.StatusCode == System.Net.HttpStatusCode.OK)
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
-                Stream responseStream = response.GetResponseStream();
-                string responseStr = new StreamReader(responseStream).ReadToEnd();
-                return responseStr;
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                {
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        return reader.ReadToEnd();
+                }
             }
             return null;
         }

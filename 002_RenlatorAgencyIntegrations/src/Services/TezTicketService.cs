@@ -29,7 +29,7 @@ namespace Renlator.Agency.Integrations.Services
 
             // Each call builds its own client and logs in again; the login result is not checked
             // before tickets are read.
-            _customerClient = new RestClient("http://operation.tez-tour.com", "<username>", "<password>");
+            _customerClient = new RestClient("http://operation.tez-tour.com", _config.Username, _config.Password);
             var loginResult = _customerClient.TezLogin();
             var customerResult = _customerClient.GetTezTourTickets(tourDate);
 
@@ -79,7 +79,7 @@ namespace Renlator.Agency.Integrations.Services
         {
             var ticketList = new List<TicketDto>();
 
-            _customerClient = new RestClient("http://operation.tez-tour.com", "<username>", "<password>");
+            _customerClient = new RestClient("http://operation.tez-tour.com", _config.Username, _config.Password);
             var loginResult = _customerClient.TezLogin();
             var customerResult = _customerClient.GetTezTourTickets(tourDate);
 
