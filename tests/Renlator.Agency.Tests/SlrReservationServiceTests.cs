@@ -74,11 +74,11 @@ namespace Renlator.Agency.Tests
             };
         }
 
-        /// <summary>Voucher 1000003 as stored: one live room of Bob Miller.</summary>
-        void AnswerStoredCancellation() => api.Respond("Reservation/GetReservationByVoucher.json",
+        /// <summary>Voucher 1000003 as stored: one live room of Bob Miller, its invoice calculation locked or not.</summary>
+        void AnswerStoredCancellation(bool locked = false) => api.Respond("Reservation/GetReservationByVoucher.json",
             "{\"RecId\":500,\"Voucher\":\"1000003\",\"OperatorId\":7,\"ReservationCustomers\":[{\"CustomerId\":61,\"Customer\":{\"RecId\":61,\"FirstName\":\"BOB\",\"LastName\":\"MILLER\"}}],"
             + "\"ReservationDetails\":[{\"RecId\":900,\"ReservationType\":1,\"HotelId\":12,\"BoardId\":3,\"RoomTypeId\":120,\"CheckinDate\":\"2026-08-01T00:00:00\",\"CheckOutDate\":\"2026-08-08T00:00:00\","
-            + "\"HtConfirme\":1,\"OpConfirme\":1,\"ReservationDetailCustomers\":[{\"CustomerId\":61}]}]}");
+            + "\"HtConfirme\":1,\"OpConfirme\":1,\"InvoiceCalcControls\":[{\"Lock\":" + (locked ? "true" : "false") + "}],\"ReservationDetailCustomers\":[{\"CustomerId\":61}]}]}");
 
         static void AssertTheFileIsRead(List<ReservationDto> reservations)
         {
@@ -144,7 +144,22 @@ namespace Renlator.Agency.Tests
             var cancelled = service.SaveReservation(reservations[2]);
 
             var stored = AssertSavedRefusedAndCancelled(saved, unmapped, cancelled);
-            Assert.Equal("900 type 3 confirm 3/3 was 1/1", $"{stored["RecId"]} type {stored["ReservationType"]} confirm {stored["HtConfirme"]}/{stored["OpConfirme"]} was {stored["PrevHtKonfirme"]}/{stored["PrevOpKonfirme"]}");
+            Assert.Equal("900 type 3 confirm 3/3 was 1/1 state 2", $"{stored["RecId"]} type {stored["ReservationType"]} confirm {stored["HtConfirme"]}/{stored["OpConfirme"]} was {stored["PrevHtKonfirme"]}/{stored["PrevOpKonfirme"]} state {stored["State"]}");
+            Assert.Equal((int)State.Modified, (int)api.Saved()[1]["State"]);
+        }
+
+        [Fact]
+        public void TheSeparatedFileCannotChangeAStoredVoucherWhoseInvoiceIsLocked()
+        {
+            var service = api.Service("SlrNew", File(api, Separated, "BN", "CN"), Definitions());
+            var change = service.GetReservations()[2];
+            AnswerStoredCancellation(locked: true);
+
+            var refused = service.SaveReservation(change);
+
+            Assert.False(refused.IsSuccess);
+            Assert.Equal("Kilit", Assert.Single(refused.Errors).Description);
+            Assert.Empty(api.Saved());
         }
     }
 }

@@ -787,10 +787,10 @@ if (res.Rooms.Any(p => p.SlrTuru == "İptal"))
     {
         // Cancelling sets type 3 and confirmation 3 on every detail. The previous hotel and
         // operator confirmations are kept in the Prev fields.
-        resX.State = State.Unchanged;
+        resX.State = State.Modified;
         foreach (var reservationDetail in resX.ReservationDetails)
         {
-            reservationDetail.State = State.Unchanged;
+            reservationDetail.State = State.Modified;
             reservationDetail.ReservationType = 3;
             reservationDetail.PrevHtKonfirme = reservationDetail.HtConfirme;
             reservationDetail.PrevOpKonfirme = reservationDetail.OpConfirme;
@@ -848,7 +848,7 @@ else
     int roomStart = res.Rooms.Count();
     // An existing reservation whose active details have a locked invoice calculation cannot be
     // changed. All rooms are reported and nothing is saved.
-    if (r2.State == State.Unchanged && r2.ReservationDetails.Any(r => r.ReservationType <= 3 && r.RecId > 0 && r.InvoiceCalcControls.Any(s => s.Lock == true)))
+    if (r2.State == State.Modified && r2.ReservationDetails.Any(r => r.ReservationType <= 3 && r.RecId > 0 && r.InvoiceCalcControls.Any(s => s.Lock == true)))
     {
         foreach (var item in res.Rooms)
         {
@@ -863,11 +863,11 @@ else
     if (!notify.IsSuccess) return notify;
     // For an "Eski" (old) booking, the active details of the existing reservation are retired to
     // type 4. Details already hotel-confirmed (HtConfirme 1) become type 3, which means cancelled.
-    if (res.Rooms.Any(p => p.SlrTuru == "Eski") && r2.State == State.Unchanged)
+    if (res.Rooms.Any(p => p.SlrTuru == "Eski") && r2.State == State.Modified)
     {
         foreach (var reservationDetail in r2.ReservationDetails.ToList().Where(p => p.ReservationType < 3))
         {
-            reservationDetail.State = State.Unchanged;
+            reservationDetail.State = State.Modified;
             reservationDetail.ReservationType = 4;
             if (reservationDetail.HtConfirme == 1) reservationDetail.ReservationType = 3;
         }
