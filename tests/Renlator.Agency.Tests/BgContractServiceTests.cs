@@ -3,7 +3,6 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using Renlator.Agency.Data;
 using Renlator.Agency.Integrations;
-using Renlator.Agency.Integrations.Configs;
 using Renlator.Agency.Integrations.Model;
 using Renlator.Agency.Integrations.Services;
 using Xunit;
