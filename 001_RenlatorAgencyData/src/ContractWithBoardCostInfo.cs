@@ -21,7 +21,7 @@ namespace Renlator.Agency.Data
             {
                 Boolean retVal = false;
 
-                if (BoardCostId != 0)
+                if (BoardCostId.HasValue && BoardCostId.Value != 0)
                 {
                     retVal = true;
                 }
