@@ -333,8 +333,8 @@ namespace Renlator.Agency.Data
         public int? B2bOrder { get; set; }
 
         /// <summary>
-        /// Joins the IDs and dates with no separator, for example 12, 3, 45, 05.07 and 12.07 give
-        /// "12345" + "0507" + "1207". Different ID sets can therefore produce the same key. The
+        /// Joins the IDs and dates with an underscore between them, for example 12, 3, 45, 05.07
+        /// and 12.07 give "12_3_45_0507_1207", so different ID sets give different keys. The
         /// stay dates win over BeginDate and EndDate, and if both of a pair are null, .Value throws
         /// InvalidOperationException. A null ContractRoomTypeId becomes 0.
         /// </summary>
@@ -342,7 +342,7 @@ namespace Renlator.Agency.Data
         {
             get
             {
-                return string.Format("{0}{1}{2}{3}{4}", ContractRoomTypeId.GetValueOrDefault(), BoardId, GroupRoomId, (StayDateBegin ?? BeginDate).Value.ToString("ddMM"), (StayDateEnd ?? EndDate).Value.ToString("ddMM"));
+                return string.Format("{0}_{1}_{2}_{3}_{4}", ContractRoomTypeId.GetValueOrDefault(), BoardId, GroupRoomId, (StayDateBegin ?? BeginDate).Value.ToString("ddMM"), (StayDateEnd ?? EndDate).Value.ToString("ddMM"));
             }
         }
 
