@@ -2,6 +2,7 @@
 
 namespace Renlator.Agency.Data
 {
+    using System.Data;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     using System.Linq;
@@ -484,6 +485,9 @@ namespace Renlator.Agency.Data
             // context can return data that never becomes final. The setting applies to the
             // connection session the command ran on, so later queries only share it if they run on
             // that same session.
+            // The connection is opened here and stays open for the life of the context, so every
+            // later query runs on the same session.
+            Database.Connection.Open();
             Database.ExecuteSqlCommand("SET TRANSACTION ISOLATION LEVEL READ UNCOMMITTED");
             // With automatic change detection off, edits to loaded entities are not noticed when
             // SaveChanges runs unless DetectChanges is called or the entries are marked modified
@@ -503,6 +507,14 @@ namespace Renlator.Agency.Data
             // invalid values reach the database and fail there, if the database has constraints
             // that reject them.
             Configuration.ValidateOnSaveEnabled = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Restores the default isolation level before the session goes back to the pool.
+            if (disposing && Database.Connection.State == ConnectionState.Open)
+                Database.ExecuteSqlCommand("SET TRANSACTION ISOLATION LEVEL READ COMMITTED");
+            base.Dispose(disposing);
         }
     
         /// <summary>
