@@ -210,10 +210,13 @@ namespace Renlator.Agency.Integrations.Services
                                 string flightDep = sub_srv.Flight.Flt_In;
                                 // Flt_In follows the same layout. Here the text before the '/' is
                                 // the departure region code, and the third token after it is the
-                                // flight code.
+                                // flight code. A one-way booking has an empty Flt_In and keeps "??".
                                 string[] depFlightData = flightDep.Split('/');
-                                string[] departure = depFlightData[1].Trim().Split(' ');
-                                aFlight = departure[2].Trim();
+                                if (!string.IsNullOrEmpty(flightDep))
+                                {
+                                    string[] departure = depFlightData[1].Trim().Split(' ');
+                                    aFlight = departure[2].Trim();
+                                }
 
                                 var crosRegioArr = Defination.CrossRegions.FirstOrDefault(x => x.OperatorRegionCode == arrivalFlightInfo[0].Trim());
                                 if (crosRegioArr != null)
