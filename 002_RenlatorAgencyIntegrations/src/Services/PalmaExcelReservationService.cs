@@ -368,15 +368,15 @@ namespace Renlator.Agency.Integrations.Services
                     {
                         // Guests are counted by the first letter of the title: "M" (Mr, Mrs)
                         // counts as adult, "C" as child, "I" as infant.
-                        if (g.Titler.StartsWith("M"))
+                        if (g.Titler?.StartsWith("M") == true)
                         {
                             adult++;
                         }
-                        if (g.Titler.StartsWith("C"))
+                        if (g.Titler?.StartsWith("C") == true)
                         {
                             child++;
                         }
-                        if (g.Titler.StartsWith("I"))
+                        if (g.Titler?.StartsWith("I") == true)
                         {
                             baby++;
                         }
@@ -484,7 +484,7 @@ namespace Renlator.Agency.Integrations.Services
                         {
                             r.ArrivalTransferTypeId = op.TransferType.GetValueOrDefault();
                             r.DepartureTransferTypeId = op.TransferType.GetValueOrDefault();
-                            if (rez.OpOtelKodu.Substring(rez.OpOtelKodu.Length - 1, 1) == "O")
+                            if (rez.OpOtelKodu.Length > 0 && rez.OpOtelKodu.Substring(rez.OpOtelKodu.Length - 1, 1) == "O")
                             {
                                 r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                 r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
@@ -777,6 +777,7 @@ namespace Renlator.Agency.Integrations.Services
                 returnMessage resMessage = Save(reservation);
                 if (resMessage.ErrorType > 0)
                 {
+                    notify.IsSuccess = false;
                     res.Rooms.ForEach(r => notify.Errors.Add(new WebMessage { Description = resMessage.Message, Item = r }));
                 }
                 else
