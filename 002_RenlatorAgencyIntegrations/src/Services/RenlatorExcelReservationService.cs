@@ -332,9 +332,8 @@ namespace Renlator.Agency.Integrations.Services
                         ReservationRemark = roomGroup.VoucherRemark,
                     };
 
-                    // This filter compares fewer fields than the room key. Rows that share these
-                    // fields but differ in RecId or sale date therefore land in every room built
-                    // from them.
+                    // This filter also compares the key fields that can differ between rows of
+                    // one room, so each row lands only in the room built from it.
                     var customerDtos = TextReservations
                        .Where(cl => cl.VoucherNumber == item.VoucherNumber
                            && cl.CheckInDate == roomGroup.CheckInDate
@@ -347,7 +346,12 @@ namespace Renlator.Agency.Integrations.Services
                            && cl.AccomChildCount == roomGroup.AccomChildCount
                            && cl.AccomType == roomGroup.AccomType
                            && cl.CancelDate == roomGroup.CancelDate
-                           && cl.confirmed == roomGroup.confirmed)
+                           && cl.confirmed == roomGroup.confirmed
+                           && cl.SatisTarihi == roomGroup.SatisTarihi
+                           && cl.VoucherRemark == roomGroup.VoucherRemark
+                           && cl.TextOperatorCode == roomGroup.TextOperatorCode
+                           && cl.OperatorId == roomGroup.OperatorId
+                           && cl.RecId == roomGroup.RecId)
                        .Select(rt => new
                        {
                            ImportType = rt.ImportType,
@@ -403,14 +407,14 @@ namespace Renlator.Agency.Integrations.Services
                     int baby = 0;
                     foreach (var r in customerDtos)
                     {
-                        if (r.Titler.StartsWith("M"))
+                        if (r.Titler != null && r.Titler.StartsWith("M"))
                             adult++;
-                        if (r.Titler.StartsWith("C"))
+                        if (r.Titler != null && r.Titler.StartsWith("C"))
                         {
                             childAdult++;
                             child++;
                         }
-                        if (r.Titler.StartsWith("I"))
+                        if (r.Titler != null && r.Titler.StartsWith("I"))
                             baby++;
 
                         Region ArrivalRegion = Defination.Regions.FirstOrDefault(x => x.RegionCode == r.varisHavaalaniKodu);
@@ -503,8 +507,8 @@ namespace Renlator.Agency.Integrations.Services
                             // codes ending in "O" get "NO" transfer, codes starting with "PRIV"
                             // get the PRIV type, and the listed area codes get the AYT type.
                             // Arrival matches on Code3 while departure matches on Code. An empty
-                            // hotel name makes the Substring call throw.
-                            if (detailDto.HotelName.Substring(detailDto.HotelName.Length - 1, 1) == "O")
+                            // hotel name skips the Substring call.
+                            if (detailDto.HotelName.Length > 0 && detailDto.HotelName.Substring(detailDto.HotelName.Length - 1, 1) == "O")
                             {
                                 r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                 r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
@@ -797,6 +801,7 @@ namespace Renlator.Agency.Integrations.Services
 
                 if (resMessage.ErrorType > 0)
                 {
+                    notify.IsSuccess = false;
                     res.Rooms.ForEach(r => notify.Errors.Add(new WebMessage { Description = resMessage.Message, Item = r }));
                 }
                 else
