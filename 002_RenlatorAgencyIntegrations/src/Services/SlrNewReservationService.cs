@@ -200,8 +200,8 @@ namespace Renlator.Agency.Integrations.Services
                             res.ErrorMessage += string.IsNullOrEmpty(res.OpPansiyonTipi) ? "Pansiyon tipi hatalı veya belirsiz" + Environment.NewLine : string.Empty;
                             var v1 = cols[8].TrimEnd();
                             // "--.--.--" stands for an open date and becomes 1900-01-01. An
-                            // unparsable date becomes null with an error. Both dates are read with
-                            // .Value later, so a null date fails when the room is built.
+                            // unparsable date becomes null with an error. A null date becomes
+                            // 1900-01-01 when the room is built.
                             if (v1 == "--.--.--")
                             {
                                 res.CheckInDate = new DateTime(1900, 1, 1);
@@ -395,9 +395,9 @@ namespace Renlator.Agency.Integrations.Services
                                 res.varisHavaalaniKodu = "???";
                             }
                             // A hotel code ending in "O" marks a booking without transfer. Its
-                            // flight codes are overwritten with "NO TRF A" and "NO TRF D". The
-                            // code must not be empty here, or Substring throws.
-                            if (res.OpOtelKodu.Substring(res.OpOtelKodu.Length - 1, 1) == "O")
+                            // flight codes are overwritten with "NO TRF A" and "NO TRF D". An
+                            // empty code is left as it is.
+                            if (res.OpOtelKodu.EndsWith("O"))
                             {
                                 res.GidisUcakKodu = "NO TRF A";
                                 res.DonusUcagiKodu = "NO TRF D";
@@ -474,7 +474,7 @@ namespace Renlator.Agency.Integrations.Services
 
             }
             // The operator comes from the cached list and is then reloaded from the client for its
-            // full settings. Fields of op are read without a null check while building each
+            // full settings. An operator that is not in the list leaves OperatorId 0 on the
             // reservation.
             var op = Defination.Operators.FirstOrDefault(r => r.RecId == _config.OperatorId);
             if (op != null)
@@ -487,8 +487,8 @@ namespace Renlator.Agency.Integrations.Services
                 var res = new ReservationDto
                 {
                     Voucher = item.VoucherNumber,
-                    OperatorId = op.RecId,
-                    OperatorName = op.OperatorCode
+                    OperatorId = op?.RecId ?? 0,
+                    OperatorName = op?.OperatorCode
                 };
                 // A room is one distinct combination of these fields inside the voucher. Guests
                 // that differ in any of them, for example in remark or import type, fall into
@@ -524,10 +524,10 @@ namespace Renlator.Agency.Integrations.Services
                     var rDetailDto = new ReservationDetailDto
                     {
                         Voucher = item.VoucherNumber,
-                        Operator = op.OperatorCode,
+                        Operator = op?.OperatorCode,
                         HotelName = room.OpOtelKodu,
-                        CheckinDate = room.CheckInDate.Value,
-                        CheckoutDate = room.CheckOutDate.Value,
+                        CheckinDate = room.CheckInDate ?? new DateTime(1900, 1, 1),
+                        CheckoutDate = room.CheckOutDate ?? new DateTime(1900, 1, 1),
                         Board = room.OpPansiyonTipi,
                         RoomName = room.OpOdaTipi,
                         ReservationType = room.CancelReservation ? 3 : 1,
@@ -575,8 +575,8 @@ namespace Renlator.Agency.Integrations.Services
                         GroupId = p.GroupId,
                         hasArrivalTransfer = false,
                         OdaTipi = p.OpPansiyonTipi,
-                        CheckInDate = p.CheckInDate.Value,
-                        CheckOutDate = p.CheckOutDate.Value,
+                        CheckInDate = p.CheckInDate ?? new DateTime(1900, 1, 1),
+                        CheckOutDate = p.CheckOutDate ?? new DateTime(1900, 1, 1),
                         ChildId = p.OpOtelKodu,
                         SiraNo = (short?)p.SiraNo,
                         CheckRemark = p.CancelReservation,
@@ -671,7 +671,7 @@ namespace Renlator.Agency.Integrations.Services
                             // hotel code ending in "O" switches to the "NO" transfer and clears
                             // both transfer flags. "PRIV" and the listed region prefixes then set
                             // their own transfer type. A missing code resolves to RecId 0.
-                            if (room.OpOtelKodu.Substring(room.OpOtelKodu.Length - 1, 1) == "O")
+                            if (room.OpOtelKodu.EndsWith("O"))
                             {
                                 r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                 r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
@@ -952,6 +952,7 @@ else
         var resMessage = Save(r2);
         if (resMessage.ErrorType > 0)
         {
+            notify.IsSuccess = false;
             res.Rooms.ForEach(r => notify.Errors.Add(new WebMessage
             {
                 Description = resMessage.Message,
