@@ -422,7 +422,7 @@ namespace Renlator.Agency.Integrations.Services
                             // A hotel code ending in "O" means a booking without transfer. The
                             // flight codes are overwritten so these guests do not look like flight
                             // passengers.
-                            if (record.OpOtelKodu.Substring(record.OpOtelKodu.Length - 1, 1) == "O")
+                            if (!string.IsNullOrEmpty(record.OpOtelKodu) && record.OpOtelKodu.Substring(record.OpOtelKodu.Length - 1, 1) == "O")
                             {
                                 record.GidisUcakKodu = "NO TRF A";
                                 record.DonusUcagiKodu = "NO TRF D";
@@ -527,8 +527,8 @@ namespace Renlator.Agency.Integrations.Services
                     ReservationDto resDto = new ReservationDto
                     {
                         Voucher = item.VoucherNumber,
-                        OperatorId = op.RecId,
-                        OperatorName = op.OperatorCode,
+                        OperatorId = op?.RecId ?? 0,
+                        OperatorName = op?.OperatorCode,
                     };
                     // One room entry is made for each distinct combination of these fields within
                     // the voucher, so guests in one GroupId with equal stay, hotel, room and board
@@ -541,10 +541,10 @@ namespace Renlator.Agency.Integrations.Services
                         ReservationDetailDto resDTL = new ReservationDetailDto()
                         {
                             Voucher = item.VoucherNumber,
-                            Operator = op.OperatorCode,
+                            Operator = op?.OperatorCode,
                             HotelName = room.OpOtelKodu,
-                            CheckinDate = room.CheckInDate.Value,
-                            CheckoutDate = room.CheckOutDate.Value,
+                            CheckinDate = room.CheckInDate ?? new DateTime(1900, 1, 1),
+                            CheckoutDate = room.CheckOutDate ?? new DateTime(1900, 1, 1),
                             Board = room.OpPansiyonTipi,
                             RoomName = room.OpOdaTipi,
                             ReservationType = room.CancelReservation ? 3 : 1,
@@ -602,8 +602,8 @@ namespace Renlator.Agency.Integrations.Services
                                 GroupId = cl.GroupId,
                                 moreRoom = false,
                                 OpPansiyonTipi = cl.OpPansiyonTipi,
-                                CheckInDate = cl.CheckInDate.Value,
-                                CheckOutDate = cl.CheckOutDate.Value,
+                                CheckInDate = cl.CheckInDate ?? new DateTime(1900, 1, 1),
+                                CheckOutDate = cl.CheckOutDate ?? new DateTime(1900, 1, 1),
                                 OpOtelKodu = cl.OpOtelKodu,
                                 SiraNo = Convert.ToInt16(cl.SiraNo),
                                 CancelReservation = cl.CancelReservation,
@@ -687,7 +687,7 @@ namespace Renlator.Agency.Integrations.Services
                                 // earlier ones: a code ending in "O" means no transfer, then a
                                 // "PRIV" prefix, then a "Leeraufe" departure, then the Antalya
                                 // region prefixes.
-                                if (room.OpOtelKodu.Substring(room.OpOtelKodu.Length - 1, 1) == "O")
+                                if (!string.IsNullOrEmpty(room.OpOtelKodu) && room.OpOtelKodu.Substring(room.OpOtelKodu.Length - 1, 1) == "O")
                                 {
                                     r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                     r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
@@ -695,9 +695,8 @@ namespace Renlator.Agency.Integrations.Services
                                     r.HasDepartureTransfer = false;
                                 }
 
-                                // This reads the first four characters, so it expects a hotel code
-                                // of at least four characters.
-                                if (room.OpOtelKodu.Substring(0, 4) == "PRIV")
+                                // This checks whether the hotel code starts with "PRIV".
+                                if (room.OpOtelKodu.StartsWith("PRIV"))
                                 {
                                     r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code3 == "PRIV").Select(s => s.RecId).FirstOrDefault();
                                     r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code3 == "PRIV").Select(s => s.RecId).FirstOrDefault();
@@ -969,6 +968,7 @@ namespace Renlator.Agency.Integrations.Services
                 var resMessage = Save(reservation);
                 if (resMessage.ErrorType > 0)
                 {
+                    notify.IsSuccess = false;
                     res.Rooms.ForEach((r) => notify.Errors.Add(new WebMessage()
                     {
                         Description = resMessage.Message,
