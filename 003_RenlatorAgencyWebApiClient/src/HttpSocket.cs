@@ -22,9 +22,9 @@ namespace Renlator.Agency.WebApiClient
             return httpWebRequest;
         }
         /// <summary>
-        /// Joins parameters as key=value pairs separated by ampersands, without URL-encoding. For
-        /// example, {a=1, b=2} gives "a=1&amp;b=2", so values holding &amp; or = will change how
-        /// the server splits the body.
+        /// Joins parameters as key=value pairs separated by ampersands, URL-encoding each key and
+        /// value. For example, {a=1, b=2} gives "a=1&amp;b=2", and values holding &amp; or = are
+        /// escaped so they do not change how the server splits the body.
         /// </summary>
         static byte[] GetRequestBytes(System.Collections.Specialized.NameValueCollection postParameters)
         {
@@ -32,7 +32,7 @@ namespace Renlator.Agency.WebApiClient
                 return new byte[0];
             var result = new StringBuilder();
             foreach (string key in postParameters.AllKeys)
-                result.Append(key + "=" + postParameters[key] + "&");
+                result.Append(WebUtility.UrlEncode(key) + "=" + WebUtility.UrlEncode(postParameters[key]) + "&");
             // Removes the final ampersand. This is only reached with at least one key, so the
             // length never drops below zero.
             result.Length--;
@@ -142,9 +142,8 @@ namespace Renlator.Agency.WebApiClient
             var requestBytes = GetRequestBytes(postParameters);
             httpWebRequest.ContentLength = requestBytes.Length;
             var httpWebRequestAsyncState = new HttpWebRequestAsyncState { RequestBytes = requestBytes, HttpWebRequest = httpWebRequest, ResponseCallback = responseCallback, State = state };
-            // In the task variant, exceptions are not passed to the callback as they are in
-            // PostAsync. A failed step makes task.Result throw inside the continuation, and the
-            // callback is never called.
+            // In the task variant, a failed step is passed to the callback as an exception state,
+            // as in PostAsync.
             Task.Factory.FromAsync<Stream>(httpWebRequest.BeginGetRequestStream, httpWebRequest.EndGetRequestStream, httpWebRequestAsyncState, TaskCreationOptions.None).ContinueWith<HttpWebRequestAsyncState>(task =>
             {
                 HttpWebRequestAsyncState asyncState = (HttpWebRequestAsyncState)task.AsyncState;
@@ -155,11 +154,21 @@ namespace Renlator.Agency.WebApiClient
                 return asyncState;
             }).ContinueWith(task =>
             {
+                if (task.IsFaulted)
+                {
+                    responseCallback(new HttpWebRequestCallbackState(task.Exception.GetBaseException()));
+                    return;
+                }
                 var asyncState = task.Result;
                 var httpRequest = asyncState.HttpWebRequest;
                 Task.Factory.FromAsync<WebResponse>(httpRequest.BeginGetResponse, httpRequest.EndGetResponse, asyncState, TaskCreationOptions.None).ContinueWith(
                     task2 =>
                     {
+                        if (task2.IsFaulted)
+                        {
+                            responseCallback(new HttpWebRequestCallbackState(task2.Exception.GetBaseException()));
+                            return;
+                        }
                         WebResponse webResponse = null;
                         Stream streamResponse = null;
                         try
@@ -167,10 +176,9 @@ namespace Renlator.Agency.WebApiClient
                             HttpWebRequestAsyncState asyncStatus = (HttpWebRequestAsyncState)task2.AsyncState;
                             webResponse = task2.Result;
                             streamResponse = webResponse.GetResponseStream();
-                            // The second argument is the async state object itself, not the
-                            // caller's state, so State in the callback holds an
-                            // HttpWebRequestAsyncState.
-                            responseCallback(new HttpWebRequestCallbackState(streamResponse, asyncStatus));
+                            // The second argument is the caller's state carried by the async
+                            // state object.
+                            responseCallback(new HttpWebRequestCallbackState(streamResponse, asyncStatus.State));
                         }
                         finally
                         {
@@ -186,6 +194,11 @@ namespace Renlator.Agency.WebApiClient
             var httpWebRequest = CreateHttpWebRequest(url, "GET", contentType);
             Task.Factory.FromAsync<WebResponse>(httpWebRequest.BeginGetResponse, httpWebRequest.EndGetResponse, null).ContinueWith(task =>
             {
+                if (task.IsFaulted)
+                {
+                    responseCallback(new HttpWebRequestCallbackState(task.Exception.GetBaseException()));
+                    return;
+                }
                 WebResponse webResponse = task.Result;
                 Stream streamResponse = webResponse.GetResponseStream();
                 // GetResponseStream is called a second time, and that second stream is the one
