@@ -237,10 +237,12 @@ namespace Renlator.Agency.WebApiClient
 
 		public DateTime GetMaxTicketForTCharge(int MaxMinType, int TourChargeId)
 		{
-			// The status code is not checked here, so any response body, whatever its status, goes
-			// straight to the date conversion.
+			// A status other than 200 OK goes to HandleError before the body reaches the date
+			// conversion.
 			var request = GetMaxTicketForTChargeRestRequest(MaxMinType, TourChargeId);
 			var response = Client.Execute(request);
+			if (response.StatusCode != System.Net.HttpStatusCode.OK)
+				HandleError(response);
 			// The untyped DeserializeObject returns whatever JSON value the body holds, and
 			// Convert.ToDateTime then turns it into a DateTime. A null result, as from an empty
 			// body, gives DateTime.MinValue rather than an exception. A string that is not a date
@@ -264,6 +266,8 @@ namespace Renlator.Agency.WebApiClient
 		{
 			var request = GetMaxTicketForTshopRestRequest(MaxMinType, TourShopId);
 			var response = Client.Execute(request);
+			if (response.StatusCode != System.Net.HttpStatusCode.OK)
+				HandleError(response);
 			// Same conversion as for tour charges: a null value gives DateTime.MinValue, and an
 			// unparsable string throws.
 			var res = JsonConvert.DeserializeObject(response.Content);
