@@ -187,8 +187,9 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = GetServerDateRestRequest();
             var response = Client.Execute(request);
-            // Unlike the other calls, this one does not check the status code. The parsed value
+            // Like the other calls, this one checks the status code first. The parsed value
             // goes straight to Convert.ToDateTime.
+            if (response.StatusCode != HttpStatusCode.OK) HandleError(response);
             var result = JsonConvert.DeserializeObject(response.Content);
             // Convert.ToDateTime(null) returns DateTime.MinValue, so an empty or "null" body
             // yields MinValue rather than an exception.
