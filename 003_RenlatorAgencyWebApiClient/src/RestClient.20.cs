@@ -161,8 +161,9 @@ var content = response.Content;
         public decimal getTicketPrice(Ticket oTicket)
         {
             var request = getTicketPriceRestRequest(oTicket);
-            // The status code is not checked here, so any reply body reaches the conversion below.
+            // Any status other than 200 goes to HandleError before the body is converted below.
             var response = Client.Execute(request);
+            if (response.StatusCode != System.Net.HttpStatusCode.OK) HandleError(response);
             var content = response.Content;
             // With no target type, Newtonsoft returns a boxed primitive, and Convert.ToDecimal
             // then changes it to decimal. A reply of 12.5 is read as a Double and comes back as
