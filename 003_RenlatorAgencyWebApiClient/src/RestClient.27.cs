@@ -646,11 +646,9 @@ namespace Renlator.Agency.WebApiClient
                     tcs.SetException(r.ErrorException ?? new Exception(r.StatusDescription));
                 }
             });
-            // Reading Result blocks the calling thread until the callback above sets the task, so
-            // this method finishes synchronously despite being async. A failure set through
-            // SetException comes out of Result wrapped in an AggregateException, not as the
-            // original exception.
-            var result = JsonConvert.DeserializeObject<List<PriceList>>(tcs.Task.Result, JsonSerializerSettings);
+            // Awaiting the task frees the calling thread until the callback above sets the task. A
+            // failure set through SetException is rethrown as the original exception.
+            var result = JsonConvert.DeserializeObject<List<PriceList>>(await tcs.Task, JsonSerializerSettings);
             return result;
         }
         #endregion
