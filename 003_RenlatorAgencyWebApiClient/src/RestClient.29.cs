@@ -248,8 +248,8 @@ namespace Renlator.Agency.WebApiClient
             request.RequestFormat = DataFormat.Json;
             request.JsonSerializer = new JsonSerializer();
             request.AddBody(oCollectList);
-            // Formatted with DateFormat like the other dates. The other values use the current
-            // culture's ToString.
+            // Formatted with DateFormat like the other dates. The total uses the invariant
+            // culture; the other values use the current culture's ToString.
             request.AddUrlSegment("CollectDate", CollectDate.ToString(DateFormat));
             // Voucher and Remark must not be null, because ToString throws. Free text containing
             // '&' or '#' depends on RestSharp's segment encoding to stay a single value.
@@ -259,9 +259,9 @@ namespace Renlator.Agency.WebApiClient
             // A bool is sent as "True" or "False", which the server must parse without caring
             // about case.
             request.AddUrlSegment("Cancel", Cancel.ToString());
-            // A decimal is formatted with the current culture, so under a culture that uses a
-            // comma separator, 12.5 is sent as "12,5".
-            request.AddUrlSegment("returnTotal", returnTotal.ToString());
+            // The decimal is formatted with the invariant culture, so 12.5 is always sent as
+            // "12.5" whatever the current culture's separator.
+            request.AddUrlSegment("returnTotal", returnTotal.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return request;
         }
 
