@@ -38,7 +38,9 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = UpdateContractRoomStateRestRequest(value, recId);
             IRestResponse response = Client.Execute(request);
-            // The raw body is parsed as a number, with no status check in between. A null Content
+            if (!(response.StatusCode == HttpStatusCode.OK))
+                HandleError(response);
+            // The raw body is parsed as a number once the status has been checked. A null Content
             // gives 0. An empty or non-numeric body, such as an error page, throws
             // FormatException.
             return Convert.ToInt32(response.Content);
