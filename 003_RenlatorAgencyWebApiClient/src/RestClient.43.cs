@@ -303,6 +303,9 @@ namespace Renlator.Agency.WebApiClient
             RestRequest request = GetContractCalcAgeRestRequest(RecId);
             IRestResponse response = Client.Execute(request);
 
+            if (response.StatusCode != HttpStatusCode.OK)
+            { HandleError(response); }
+
             var returnValue =Convert.ToInt32( response.Content);
             return returnValue;
         }
