@@ -121,9 +121,9 @@ namespace Renlator.Agency.WebApiClient
         {
             RestRequest request = getCrossInfoRestRequest(Id, ReturnType);
             IRestResponse response = Client.Execute(request);
-            // Every other call here checks the status code; this one has no check, so an error
-            // page or empty body reaches Convert.ToInt32 and throws a FormatException, or yields 0
-            // for a null body.
+            // Like every other call here, a status other than 200 goes to HandleError before the
+            // body is read as an integer.
+            if (response.StatusCode != HttpStatusCode.OK) HandleError(response);
             var result = Convert.ToInt32(response.Content);
             return result;
         }
