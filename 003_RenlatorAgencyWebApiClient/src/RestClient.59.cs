@@ -1,6 +1,7 @@
 using Renlator.Agency.Data;
 using Renlator.Agency.Framework;
 using System;
+using System.Globalization;
 using System.Net;
 using RestSharp;
 using System.Collections.Generic;
@@ -244,13 +245,12 @@ namespace Renlator.Agency.WebApiClient
 			req.AddUrlSegment("Remark",Remark.ToString());
 			req.AddUrlSegment("Room",Room.ToString());
 			req.AddUrlSegment("TourDateId",TourDateId.ToString());
-			// Double.ToString uses the current culture. For example, 2.5 becomes "2,5" under a
-			// comma-decimal culture, so the server sees a different text depending on the device's
-			// settings. The same holds for the three discount and price values after it.
-			req.AddUrlSegment("Discount",Discount.ToString());
-			req.AddUrlSegment("DiscountPlus",DiscountPlus.ToString());
-			req.AddUrlSegment("DiscountProsent",DiscountProsent.ToString());
-			req.AddUrlSegment("ManuelPrice",ManuelPrice.ToString());
+			// The invariant culture is used, so for example 2.5 is always sent as "2.5" whatever
+			// the device's settings. The same holds for the three discount and price values after it.
+			req.AddUrlSegment("Discount",Discount.ToString(CultureInfo.InvariantCulture));
+			req.AddUrlSegment("DiscountPlus",DiscountPlus.ToString(CultureInfo.InvariantCulture));
+			req.AddUrlSegment("DiscountProsent",DiscountProsent.ToString(CultureInfo.InvariantCulture));
+			req.AddUrlSegment("ManuelPrice",ManuelPrice.ToString(CultureInfo.InvariantCulture));
 			req.AddUrlSegment("type",type.ToString());
 			// CollectType is a short and is sent as its decimal text, for example 3 becomes "3".
 			req.AddUrlSegment("CollectType",CollectType.ToString());
