@@ -128,7 +128,7 @@ namespace Renlator.Agency.WebApiClient
         }
         /// <summary>
         /// The four dates are formatted with the shared DateFormat so the server gets one
-        /// consistent date shape. GetTourLimitReportForMobileRequest does not use this format.
+        /// consistent date shape. GetTourLimitReportForMobileRequest uses this format too.
         /// </summary>
         RestSharp.RestRequest GetMobileInfoRequest(DateTime BegDate, DateTime enddate, DateTime cibeg, DateTime ciend, int GuideId, byte type, string flight, int RenlatorHotelId)
         {
@@ -225,11 +225,10 @@ namespace Renlator.Agency.WebApiClient
             request.RequestFormat = DataFormat.Json;
             request.JsonSerializer = new JsonSerializer();
             request.AddUrlSegment("TourId", TourId.ToString());
-            // begin and end use DateTime.ToString() with no format, so the text follows the
-            // current thread culture. The same dates can reach the server in different shapes on
-            // machines with different regional settings, unlike the DateFormat used elsewhere.
-            request.AddUrlSegment("begin", begin.ToString());
-            request.AddUrlSegment("end", end.ToString());
+            // begin and end use the shared DateFormat, so the text does not follow the current
+            // thread culture and the dates reach the server in one shape on every machine.
+            request.AddUrlSegment("begin", begin.ToString(DateFormat));
+            request.AddUrlSegment("end", end.ToString(DateFormat));
             return request;
         }
         #endregion
