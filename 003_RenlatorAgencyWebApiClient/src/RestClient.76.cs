@@ -156,14 +156,14 @@ namespace Renlator.Agency.WebApiClient
         }
 
         /// <summary>
-        /// The date argument is not added to the request, so the server receives no date from this
-        /// call.
+        /// The date argument is sent as a query parameter, formatted with DateFormat.
         /// </summary>
         RestRequest GetShopVehicleForIntegrationRestRequest(DateTime date)
         {
             var request = new RestRequest("Integratiion/GetShopVehicleForIntegration", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
             request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.AddParameter("date", date.ToString(DateFormat));
             return request;
         }
 
@@ -179,15 +179,15 @@ namespace Renlator.Agency.WebApiClient
         }
 
         /// <summary>
-        /// Neither TourVehicleId nor ShopId is attached to the request, so the GET is sent without
-        /// parameters.
+        /// TourVehicleId and ShopId are attached to the GET as query parameters.
         /// </summary>
         RestRequest GetAccountingCustomersRestRequest(int TourVehicleId, int ShopId)
         {
             var request = new RestRequest("Integratiion/GetAccountingCustomers", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
             request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
-
+            request.AddParameter("TourVehicleId", TourVehicleId.ToString());
+            request.AddParameter("ShopId", ShopId.ToString());
             return request;
         }
 
@@ -202,14 +202,15 @@ namespace Renlator.Agency.WebApiClient
             return accProductsIntegrationList;
         }
         /// <summary>
-        /// Neither TourVehicleId nor ShopId is attached to the request, so the GET is sent without
-        /// parameters.
+        /// TourVehicleId and ShopId are attached to the GET as query parameters.
         /// </summary>
         RestRequest GetAccProductsRestRequest(int TourVehicleId, int ShopId)
         {
             var request = new RestRequest("Integratiion/GetAccProducts", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
             request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.AddParameter("TourVehicleId", TourVehicleId.ToString());
+            request.AddParameter("ShopId", ShopId.ToString());
             return request;
         }
 
