@@ -47,10 +47,10 @@ namespace Renlator.Agency.WebApiClient
             request.AddUrlSegment("UserName", UserName.ToString());
             request.AddUrlSegment("Password", Password.ToString());
             request.AddUrlSegment("voucherNo", voucherNo.ToString());
-            request.AddUrlSegment("MUPercent", MUPercent.ToString());
-            request.AddUrlSegment("MUAmmount", MUAmmount.ToString());
-            request.AddUrlSegment("transferPercent", transferPercent.ToString());
-            request.AddUrlSegment("transferAmount", transferAmount.ToString());
+            request.AddUrlSegment("MUPercent", MUPercent.ToString().Replace(',', '.'));
+            request.AddUrlSegment("MUAmmount", MUAmmount.ToString().Replace(',', '.'));
+            request.AddUrlSegment("transferPercent", transferPercent.ToString().Replace(',', '.'));
+            request.AddUrlSegment("transferAmount", transferAmount.ToString().Replace(',', '.'));
             request.AddUrlSegment("UseOwnFlight", UseOwnFlight.ToString());
 
             return request;
