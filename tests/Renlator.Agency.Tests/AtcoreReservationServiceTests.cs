@@ -76,5 +76,25 @@ namespace Renlator.Agency.Tests
             Assert.Equal(new[] { 101, 101 }, body["ReservationDetails"].Select(d => (int)d["SaleContractId"]));
             Assert.Equal(200, (double)body["ReservationDetails"][0]["Amount"]);
         }
+
+        [Fact]
+        public void AOneWayBookingIsReadWithoutAReturnFlight()
+        {
+            var flights = "<Ser_Flight_Details><Ser_Flight_Detail><Flt_Out>LGW/AYT 10:00 XQ123</Flt_Out></Ser_Flight_Detail></Ser_Flight_Details>";
+            var file = Path.Combine(api.Folder, "atcore.xml");
+            File.WriteAllText(file, "<Root>" + Booking("AT300", "CON", Service("Service", Room("DBL", "2026-07-03", "2026-07-10", flights, Passenger(1, "ADU", "M", "John", 40)))) + "</Root>");
+            api.AnswerReservationSave();
+            api.Respond("Service1/GetOperatorlist.json", "[{\"RecId\":7,\"OperatorCode\":\"ATC\"}]");
+            var service = api.Service("Atcore", file, new ReservationServiceDefination
+            {
+                CrossOperators = { new CrossOperator { OperatorText = "ATC", OperatorId = 7 } },
+                CrossRegions = new List<CrossRegion>(),
+                Hotels = new List<Hotel>(),
+            });
+
+            var john = service.GetReservations().Single().Customers.Single();
+
+            Assert.Equal("XQ123 / ??", $"{john.ArrivalFlight} / {john.DepartureFlight}");
+        }
     }
 }

@@ -43,10 +43,10 @@ namespace Renlator.Agency.Tests
         static string Separated(string[] g, string type) => string.Join("¿", new[] { "SLR".PadRight(80), g[0], g[1], g[2], g[3], g[4], g[5], "AI",
             g[6], g[7], "7", "XQ123", g[6], "10:00", "13:00", "LGW", "AYT", "LGW", "", "", $"XQ124;{g[7]};;AYT", "02.05.26", g[8], type });
 
-        static string File(AgencyApiHost api, Func<string[], string, string> line, string newType, string cancelType)
+        static string File(AgencyApiHost api, Func<string[], string, string> line, string newType, string cancelType, string[][] guests = null)
         {
             var path = Path.Combine(api.Folder, "slr.txt");
-            var lines = Guests.Select(g => line(g, g[0] == "1000003" ? cancelType : newType)).ToList();
+            var lines = (guests ?? Guests).Select(g => line(g, g[0] == "1000003" ? cancelType : newType)).ToList();
             lines.Insert(4, "    Late arrival");
             System.IO.File.WriteAllLines(path, lines);
             return path;
@@ -160,6 +160,27 @@ namespace Renlator.Agency.Tests
             Assert.False(refused.IsSuccess);
             Assert.Equal("Kilit", Assert.Single(refused.Errors).Description);
             Assert.Empty(api.Saved());
+        }
+
+        [Theory]
+        [InlineData("Slr")]
+        [InlineData("SlrNew")]
+        public void ABlankHotelCodeOrABadDateDoesNotStopTheImportAndAFailedSaveIsNoSuccess(string app)
+        {
+            var guests = Guests.Select(g => (string[])g.Clone()).ToArray();
+            guests[4][4] = "";
+            guests[4][6] = "31.02.26";
+            Func<string[], string, string> line = app == "Slr" ? (Func<string[], string, string>)FixedWidth : Separated;
+            var service = api.Service(app, File(api, line, "BN", "CX", guests), Definitions());
+
+            var reservations = service.GetReservations();
+
+            var odd = reservations[1].Rooms.Single();
+            Assert.Equal(" 1900-01-01", $"{odd.HotelName} {odd.CheckinDate:yyyy-MM-dd}");
+            api.Respond("Reservation/UpdateReservation.json", "{\"ErrorType\":1,\"Message\":\"deadlock\"}");
+            var failed = service.SaveReservation(reservations[0]);
+            Assert.False(failed.IsSuccess);
+            Assert.Equal("deadlock", failed.Errors.First().Description);
         }
     }
 }

@@ -161,6 +161,43 @@ namespace Renlator.Agency.Tests
             var error = Assert.Throws<Exception>(() => api.Client().GetHotellistForTS(7));
             Assert.Contains("hotel table locked", error.Message);
             Assert.Contains("Service1/GetHotellistForTS", error.Message);
+            api.Respond("Report/GetContractCalcAge.txt", "contract table locked", 500);
+            Assert.Contains("contract table locked", Assert.Throws<Exception>(() => api.Client().GetContractCalcAge(5)).Message);
+        }
+
+        [Fact]
+        public void AmountsGoOutWithADotWhateverTheCulture()
+        {
+            api.Respond("Service1/UpdateCollectGroup.json", "{\"ErrorType\":0}");
+            api.Respond("Service2/InsertWebReservation.json", "{\"ErrorType\":0}");
+            api.Respond("Reservation/SaveActionLog.json", "{\"ErrorType\":0}");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                api.Client().UpdateCollectGroup(new List<Collect>(), day, "V1", "", 1, false, 12.5m);
+                api.Client().InsertWebReservation(new List<WebReservation>(), "web", "pw", "V1", 2.5, 0, 0, 0, false);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.EndsWith("returnTotal=12.5", api.Single("Service1/UpdateCollectGroup").PathAndQuery);
+            Assert.Contains("MUPercent=2.5&", api.Single("Service2/InsertWebReservation").PathAndQuery);
+        }
+
+        [Fact]
+        public void IntegrationReadsSendTheirDateAndIds()
+        {
+            api.Respond("Integratiion/GetShopVehicleForIntegration.json", "{}");
+            api.Respond("Integratiion/GetAccountingCustomers.json", "{}");
+            var client = api.Client();
+            client.GetShopVehicleForIntegration(day);
+            client.GetAccountingCustomers(5, 6);
+
+            Assert.Equal("/Integratiion/GetShopVehicleForIntegration?date=2026-07-01", api.Single("Integratiion/GetShopVehicleForIntegration").PathAndQuery);
+            Assert.Equal("/Integratiion/GetAccountingCustomers?TourVehicleId=5&ShopId=6", api.Single("Integratiion/GetAccountingCustomers").PathAndQuery);
         }
 
         [Fact]
