@@ -37,7 +37,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/SearchFlightPrice", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddBody(request);
 
@@ -69,7 +69,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Integratiion/GetTempTransfer", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddBody(request);
 
@@ -103,7 +103,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetTempReservations", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddBody(request);
 
@@ -134,7 +134,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/UpdateTempReservation", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(reservation);
     
             return restRequest;
@@ -165,7 +165,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightInsurances", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
 
             return restRequest;
@@ -190,7 +190,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightInsurance?recId={recId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("recId", recId.ToString());
 
@@ -223,7 +223,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightContract?recId={recId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("recId", recId.ToString());
 
@@ -247,7 +247,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/UpdateFlightInsurance", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(incurance);
 
             return restRequest;
@@ -274,7 +274,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/UpdateFlightContract", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(contract);
 
             return restRequest;
@@ -298,7 +298,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightContracts", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(filter);
 
             return restRequest;
@@ -329,7 +329,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/UpdateFlightDays", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(oFly);
 
             return restRequest;
@@ -355,7 +355,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/UpdateFlightDay", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(oFly);
 
             return restRequest;
@@ -381,7 +381,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightDays?flightId={flightId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("flightId", flightId.ToString());
 
@@ -409,7 +409,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetFlightDay?recId={recId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddUrlSegment("recId", recId.ToString());
 
             return restRequest;
@@ -432,7 +432,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service1/CheckFlightDateForDelete?RecId={RecId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("RecId", RecId.ToString());
 
@@ -465,7 +465,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service2/GetBookingInformationsOfUserByUserName?username={username}", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddUrlSegment("username", username.ToString());
 
             return restRequest;
@@ -493,7 +493,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service2/GetTransferPriceForWeb", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(filter);
 
             return restRequest;
@@ -521,7 +521,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/GetInvoiceBySlr", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(filter);
 
             return restRequest;
@@ -547,7 +547,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/CheckStopSalePeriod", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(request);
 
             return restRequest;
@@ -577,7 +577,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Reservation/CheckContractAccType?BuyContract={BuyContract}&SaleContract={SaleContract}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("BuyContract", BuyContract.ToString());
             restRequest.AddUrlSegment("SaleContract", SaleContract.ToString());
@@ -608,7 +608,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service1/UpdateWhatsNewversion?userId={userId}&version={version}", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddUrlSegment("userId", userId.ToString());
             restRequest.AddUrlSegment("version", version);
@@ -638,7 +638,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service2/GetPlacePrice", Method.POST);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(filter);
 
             return restRequest;
@@ -665,7 +665,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("report/UpdateCollectControl?value={value}", Method.PUT);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddUrlSegment("value", value.ToString());
             restRequest.AddBody(TicketId);
 
@@ -695,7 +695,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service1/GetTourServiceFollow?recId={recId}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddUrlSegment("recId", recId.ToString());
             return restRequest;
         }
@@ -720,7 +720,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service1/GetTourServiceFollowlist", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             return restRequest;
         }
@@ -742,7 +742,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Service1/UpdateTourServiceFollow", Method.PUT);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
 
             restRequest.AddBody(oTourServiceFollow);
 
@@ -785,7 +785,7 @@ namespace Renlator.Agency.WebApiClient
             var restRequest = new RestRequest("Tour/GetTransferRecId?Voucher={Voucher}", Method.GET);
             restRequest.RequestFormat = DataFormat.Json;
 
-            restRequest.JsonSerializer = new JsonSerializer() as ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddUrlSegment("Voucher", Voucher.ToString());
 
             return restRequest;
@@ -800,7 +800,7 @@ namespace Renlator.Agency.WebApiClient
             {
                 RequestFormat = DataFormat.Json,
 
-                JsonSerializer = new JsonSerializer() as ISerializer,
+                JsonSerializer = new JsonSerializer(),
 
             };
             restRequest.AddBody(DetailId);

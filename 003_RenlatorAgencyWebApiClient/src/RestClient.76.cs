@@ -37,7 +37,7 @@ namespace Renlator.Agency.WebApiClient
             request.RequestFormat = RestSharp.DataFormat.Json;
             // Assigns this library's own JsonSerializer, which takes the place of the serializer
             // the RestSharp library would otherwise use for the body.
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             // The segment names must match the braces in the resource text exactly, or the
             // placeholder is left in the URL as written.
             request.AddUrlSegment("contractId", contractId.ToString());
@@ -61,7 +61,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Contract/UpdateContractCalculateOperator", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             // AddBody uses the RequestFormat and JsonSerializer set above, so both must be
             // assigned before this call.
             request.AddBody(data);
@@ -85,7 +85,7 @@ namespace Renlator.Agency.WebApiClient
             // body.
             var request = new RestRequest("Reservation/GetHotelConfirmNote?", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(filter);
             return request;
         }
@@ -102,7 +102,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var restRequest = new RestRequest("Integratiion/GetCatalogList", Method.POST, DataFormat.Xml);
             restRequest.RequestFormat = RestSharp.DataFormat.Json;
-            restRequest.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            restRequest.JsonSerializer = new JsonSerializer();
             restRequest.AddBody(request);
             return restRequest;
         }
@@ -129,7 +129,7 @@ namespace Renlator.Agency.WebApiClient
             // The trailing question mark adds no parameters; the filter is sent as the JSON body.
             var request = new RestRequest("Report/GetReservationDailyAmount?", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(filter);
             return request;
         }
@@ -162,7 +162,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Integratiion/GetShopVehicleForIntegration", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddParameter("date", date.ToString(DateFormat));
             return request;
         }
@@ -185,7 +185,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Integratiion/GetAccountingCustomers", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddParameter("TourVehicleId", TourVehicleId.ToString());
             request.AddParameter("ShopId", ShopId.ToString());
             return request;
@@ -208,7 +208,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Integratiion/GetAccProducts", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddParameter("TourVehicleId", TourVehicleId.ToString());
             request.AddParameter("ShopId", ShopId.ToString());
             return request;
@@ -218,7 +218,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Integratiion/PostAccSelling", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(selling);
             return request;
         }
@@ -249,7 +249,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Integratiion/GetAccCurrencies", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             return request;
         }
 
@@ -257,7 +257,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/GetTourExtraList", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             return request;
         }
         public List<TourExtra> GetTourExtraList()
@@ -274,7 +274,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/UpdateTourExtra", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(tourExtra);
             return request;
         }
@@ -292,7 +292,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/GetTourExtra?recId={recId}", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddUrlSegment("recId", recId.ToString());
             return request;
         }
@@ -314,7 +314,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/GetTourPriceExtraList", Method.GET, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             return request;
         }
         public List<TourPriceExtra> GetTourPriceExtraList()
@@ -331,7 +331,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/UpdateTourPriceExtra", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(tourExtra);
             return request;
         }
@@ -349,7 +349,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Tour/CalculateTicketExtra", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(oTicket);
             return request;
         }
@@ -368,7 +368,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Report/TourPerformanceReportArrival", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(filter);
             return request;
         }
@@ -387,7 +387,7 @@ namespace Renlator.Agency.WebApiClient
         {
             var request = new RestRequest("Report/TourPerformanceReportTicket", Method.POST, DataFormat.Xml);
             request.RequestFormat = RestSharp.DataFormat.Json;
-            request.JsonSerializer = new JsonSerializer() as RestSharp.Serializers.ISerializer;
+            request.JsonSerializer = new JsonSerializer();
             request.AddBody(filter);
             return request;
         }
