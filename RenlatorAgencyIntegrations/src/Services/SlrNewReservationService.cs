@@ -418,44 +418,44 @@ namespace Renlator.Agency.Integrations.Services
             // Positions must run 1, 2, 3… in file order, and a 1 starts a new room. For example, a
             // sequence 1, 2, 4 marks the line with 4 as "Sıralama Hatalı". This check runs before
             // sorting, so it sees file order.
-            int liItemAdet = 0;
+            int prevPosition = 0;
             foreach (var c in TextReservations)
             {
-                if (c.OdadakiKacinciKisi != liItemAdet + 1 && c.OdadakiKacinciKisi != 1)
+                if (c.OdadakiKacinciKisi != prevPosition + 1 && c.OdadakiKacinciKisi != 1)
                 {
                     c.DontRecordMessage = "Sıralama Hatalı";
                 }
-                liItemAdet = c.OdadakiKacinciKisi.GetValueOrDefault();
+                prevPosition = c.OdadakiKacinciKisi.GetValueOrDefault();
             }
             // The sort is by voucher only, so the relative order of guests inside a voucher is not
             // guaranteed to stay the same.
             TextReservations = TextReservations.OrderBy(p => p.VoucherNumber).ToList();
-            int lint1 = 0;
-            string lstr = "";
+            int groupId = 0;
+            string prevVoucher = "";
             int? odaIndex = 0;
             // RecId values start at int.MinValue and count upward. They serve as provisional
             // negative ids that cannot collide with saved positive ids.
             int recId = int.MinValue;
-            // GroupId (lint1) numbers the rooms. A new voucher starts a new group. Within a
+            // groupId numbers the rooms. A new voucher starts a new group. Within a
             // voucher, a position equal to or lower than the previous one starts a new group. For
             // example, positions 1, 2, 1, 2 in one voucher give groups 0, 0, 1, 1. A voucher
             // change and a position of 1 together add 2, so group numbers can skip values.
             foreach (var item in TextReservations)
             {
-                if (item.VoucherNumber != lstr && lstr != "")
+                if (item.VoucherNumber != prevVoucher && prevVoucher != "")
                 {
-                    lint1++;
+                    groupId++;
                     recId++;
                     odaIndex = 0;
                 }
                 if (odaIndex == item.OdadakiKacinciKisi)
                 {
-                    lint1++;
+                    groupId++;
                     recId++;
                 }
                 else if (item.OdadakiKacinciKisi - odaIndex <= 0)
                 {
-                    lint1++;
+                    groupId++;
                     recId++;
                 }
                 // Only positions from 1 to 299 get a GroupId and RecId. A guest with position 0 or
@@ -465,12 +465,12 @@ namespace Renlator.Agency.Integrations.Services
                     if (item.OdadakiKacinciKisi == i)
                     {
                         odaIndex = item.OdadakiKacinciKisi;
-                        item.GroupId = lint1;
+                        item.GroupId = groupId;
                         item.RecId = recId;
                         break;
                     }
                 }
-                lstr = item.VoucherNumber;
+                prevVoucher = item.VoucherNumber;
 
             }
             // The operator comes from the cached list and is then reloaded from the client for its
