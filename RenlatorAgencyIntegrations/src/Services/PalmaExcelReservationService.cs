@@ -120,13 +120,13 @@ namespace Renlator.Agency.Integrations.Services
             string lastOdaTipi = "";
             // Column layout used below: 1 title, 2 "SURNAME Given names", 3 birth date, 4
             // "checkin-checkout", 5 hotel code, 6 room marker, 7 room type, 8 board, 9 voucher.
-            foreach (DataRow item1 in dt.Rows)
+            foreach (DataRow row in dt.Rows)
             {
                 // Skips rows with no title and any row whose first cell is the text "Row".
-                if (!string.IsNullOrEmpty(item1[1].ToString()) && item1[0].ToString() != "Row")
+                if (!string.IsNullOrEmpty(row[1].ToString()) && row[0].ToString() != "Row")
                 {
                     item.SiraNo = siraNo++;
-                    item.VoucherNumber = item1[9].ToString();
+                    item.VoucherNumber = row[9].ToString();
                     item.RecId = 0;
                     item.ReservationRecId = 0;
                     item.Turu = "Yeni";
@@ -134,47 +134,47 @@ namespace Renlator.Agency.Integrations.Services
                     item.AccomChildCount = 0;
                     // The stay is a single cell split on '-'. Each half must parse as a date on
                     // its own, so the dates themselves cannot contain '-'.
-                    string[] a = item1[4].ToString().Split('-');
-                    item.CheckInDate = Convert.ToDateTime(a[0]);
-                    item.CheckOutDate = Convert.ToDateTime(a[1]);
-                    item.OpOtelKodu = item1[5].ToString();
+                    string[] stay = row[4].ToString().Split('-');
+                    item.CheckInDate = Convert.ToDateTime(stay[0]);
+                    item.CheckOutDate = Convert.ToDateTime(stay[1]);
+                    item.OpOtelKodu = row[5].ToString();
                     item.OdaSayisi = 1;
-                    item.OpPansiyonTipi = item1[8].ToString();
+                    item.OpPansiyonTipi = row[8].ToString();
                     item.TextOperatorCode = Defination.Operators.Where(p => p.RecId == _config.OperatorId).Select(s => s.OperatorCode).FirstOrDefault();
                     item.OperatorId = _config.OperatorId;
                     item.SatisTarihi = DateTime.Today;
                     // A non-empty column 6 marks the first guest of a new room and restarts the
                     // position counter at 1.
-                    if (!string.IsNullOrEmpty(item1[6].ToString()))
+                    if (!string.IsNullOrEmpty(row[6].ToString()))
                         kacinciKisi = 1;
                     // The room type is read only from the first guest of a room. Following guests
                     // inherit it even if their own cell differs.
                     if (kacinciKisi == 1)
                     {
-                        lastOdaTipi = item1[7].ToString();
+                        lastOdaTipi = row[7].ToString();
                     }
                     item.OpOdaTipi = lastOdaTipi;
                     item.OdadakiKacinciKisi = kacinciKisi;
                     kacinciKisi++;
                     #region title
-                    string t = item1[1].ToString();
+                    string title = row[1].ToString();
                     // Titles are matched in upper case or capitalised form only. Any other
                     // spelling leaves Unvan unset.
-                    if (t == "MR" || t == "Mr")
+                    if (title == "MR" || title == "Mr")
                     {
                         item.Unvan = "Mr";
                     }
-                    else if (t == "MRS" || t == "Mrs")
+                    else if (title == "MRS" || title == "Mrs")
                     {
                         item.Unvan = "Mrs";
                     }
-                    else if (t == "CHD" || t == "Chd")
+                    else if (title == "CHD" || title == "Chd")
                     {
                         item.Unvan = "Chd";
                     }
                     // This is a separate if, not part of the chain above. Because the values
                     // cannot overlap, the result is the same.
-                    if (t == "INF" || t == "Inf")
+                    if (title == "INF" || title == "Inf")
                     {
                         item.Unvan = "Inf";
                     }
@@ -184,22 +184,22 @@ namespace Renlator.Agency.Integrations.Services
                     // The first space-separated word becomes the surname and the rest becomes the
                     // given names. For example, "SMITH JOHN PAUL" gives Soyadi "SMITH" and Adi
                     // "JOHN PAUL". With a single word, Adi is "".
-                    string[] x = (item1[2].ToString()).Split(' ');
+                    string[] names = row[2].ToString().Split(' ');
 
                     item.Adi = "";
-                    for (int i = 1; i < x.Length; i++)
+                    for (int i = 1; i < names.Length; i++)
                     {
-                        item.Adi += x[i] + " ";
+                        item.Adi += names[i] + " ";
                     }
                     item.Adi = item.Adi.TrimEnd();
-                    item.Soyadi = x[0];
+                    item.Soyadi = names[0];
                     #endregion
                     #region BirthDate
                     // A birth date that is empty or unparseable becomes null instead of stopping
                     // the import.
                     try
                     {
-                        item.BirthDate = Convert.ToDateTime(item1[3]);
+                        item.BirthDate = Convert.ToDateTime(row[3]);
 
                     }
                     catch { 
