@@ -484,7 +484,7 @@ namespace Renlator.Agency.Integrations.Services
                         {
                             r.ArrivalTransferTypeId = op.TransferType.GetValueOrDefault();
                             r.DepartureTransferTypeId = op.TransferType.GetValueOrDefault();
-                            if (rez.OpOtelKodu.Length > 0 && rez.OpOtelKodu.Substring(rez.OpOtelKodu.Length - 1, 1) == "O")
+                            if (rez.OpOtelKodu.EndsWith("O"))
                             {
                                 r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                 r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();

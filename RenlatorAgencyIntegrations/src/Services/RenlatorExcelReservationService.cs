@@ -507,8 +507,8 @@ namespace Renlator.Agency.Integrations.Services
                             // codes ending in "O" get "NO" transfer, codes starting with "PRIV"
                             // get the PRIV type, and the listed area codes get the AYT type.
                             // Arrival matches on Code3 while departure matches on Code. An empty
-                            // hotel name skips the Substring call.
-                            if (detailDto.HotelName.Length > 0 && detailDto.HotelName.Substring(detailDto.HotelName.Length - 1, 1) == "O")
+                            // hotel name does not end in "O".
+                            if (detailDto.HotelName.EndsWith("O"))
                             {
                                 r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                 r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();

@@ -687,7 +687,7 @@ namespace Renlator.Agency.Integrations.Services
                                 // earlier ones: a code ending in "O" means no transfer, then a
                                 // "PRIV" prefix, then a "Leeraufe" departure, then the Antalya
                                 // region prefixes.
-                                if (!string.IsNullOrEmpty(room.OpOtelKodu) && room.OpOtelKodu.Substring(room.OpOtelKodu.Length - 1, 1) == "O")
+                                if (room.OpOtelKodu.EndsWith("O"))
                                 {
                                     r.ArrivalTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
                                     r.DepartureTransferTypeId = transferTypeList.Where(p => p.Code == "NO").Select(s => s.RecId).FirstOrDefault();
