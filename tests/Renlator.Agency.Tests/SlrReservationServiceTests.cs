@@ -170,7 +170,7 @@ namespace Renlator.Agency.Tests
             var guests = Guests.Select(g => (string[])g.Clone()).ToArray();
             guests[4][4] = "";
             guests[4][6] = "31.02.26";
-            Func<string[], string, string> line = app == "Slr" ? (Func<string[], string, string>)FixedWidth : Separated;
+            Func<string[], string, string> line = app == "Slr" ? FixedWidth : Separated;
             var service = api.Service(app, File(api, line, "BN", "CX", guests), Definitions());
 
             var reservations = service.GetReservations();
