@@ -96,5 +96,23 @@ namespace Renlator.Agency.Tests
             Assert.False(rejected.IsSuccess);
             Assert.Equal("Otel BulunamadıPansiyon bulunamadıOda bulunamadı", Unmapped(rejected));
         }
+
+        /// <summary>An unmapped room, a cancellation with nothing stored to cancel and a new room in one voucher.</summary>
+        [Theory]
+        [InlineData("PalmaExcel", "Palma.xlsx")]
+        [InlineData("RenlatorExcel", "RenlatorExcel.xlsx")]
+        public void ARoomThatFailsKeepsAVoucherWithACancellationUnsaved(string appName, string workbook)
+        {
+            var job = Job(appName, workbook);
+            var reservations = job.GetReservations();
+            var voucher = reservations[0];
+            voucher.Rooms[0].ReservationType = 3;
+            voucher.Rooms.Insert(0, reservations[1].Rooms[0]);
+
+            var result = job.SaveReservation(voucher);
+
+            Assert.False(result.IsSuccess);
+            Assert.Empty(api.Saved());
+        }
     }
 }

@@ -182,5 +182,21 @@ namespace Renlator.Agency.Tests
             Assert.False(failed.IsSuccess);
             Assert.Equal("deadlock", failed.Errors.First().Description);
         }
+
+        /// <summary>An unmapped room, a cancellation with nothing stored to cancel and a new room in one voucher.</summary>
+        [Fact]
+        public void ARoomThatFailsKeepsAVoucherWithACancellationUnsaved()
+        {
+            var service = api.Service("Slr", File(api, FixedWidth, "BN", "ST"), Definitions());
+            var reservations = service.GetReservations();
+            var voucher = reservations[0];
+            voucher.Rooms = new List<ReservationDetailDto> { reservations[1].Rooms[0], reservations[2].Rooms[0], voucher.Rooms[0] };
+
+            var result = service.SaveReservation(voucher);
+
+            Assert.False(result.IsSuccess);
+            Assert.Empty(api.Saved());
+        }
+
     }
 }

@@ -659,13 +659,12 @@ namespace Renlator.Agency.Integrations.Services
                                 && r.CheckOutDate == item.CheckoutDate)?.ToList();
 
                 // When the voucher also carries a cancellation, its new rooms are added here
-                // without the duplicate checks. Missing contracts only set the message and do not
+                // without the duplicate checks, unless an earlier room failed. Missing contracts only set the message and do not
                 // block the add.
                 if (item.ReservationType != 3 && res.Rooms.Any(r => r.ReservationType == 3))
                 {
                     item.Description = "Yeni ve Iptal ";
                     validation.Description += item.Description;
-                    notify.IsSuccess = true;
                     validation.Item = item;
                     notify.Descriptions.Add(validation);
                     var rez = CreateRoom(item);

@@ -668,9 +668,9 @@ namespace Renlator.Agency.Integrations.Services
                         && r.CheckOutDate == item.CheckoutDate
                         ).ToList();
 
-                    // When a voucher has both new and cancelled rooms, the new room is added and
-                    // this path keeps IsSuccess true. Missing contracts in this branch only change
-                    // the message; the room is still added.
+                    // When a voucher has both new and cancelled rooms, the new room is added unless
+                    // an earlier room failed. Missing contracts in this branch only change the
+                    // message; the room is still added.
                     if (item.ReservationType != 3 //iptal voucher degil
                         && res.Rooms.Any(r => r.ReservationType == 3) //ipatal voucher  var
                         ) 
@@ -679,7 +679,6 @@ namespace Renlator.Agency.Integrations.Services
                     {
                         item.Description = "Yeni ve Iptal ";
                         message.Description += item.Description;
-                        notify.IsSuccess = true;
                         message.Item = item;
                         notify.Descriptions.Add(message);
                         ReservationDetail detail = CreateRoom(item);

@@ -825,13 +825,12 @@ namespace Renlator.Agency.Integrations.Services
                 // dates match. Only details with a stored RecId and a type up to 3 are compared.
                 var find = reservation.ReservationDetails.Where(r => r.ReservationType <= 3 && r.RecId > 0 && r.HotelId == item.HotelId && r.BoardId == item.BoardId && r.RoomTypeId == item.RoomId && r.CheckinDate == item.CheckinDate && r.CheckOutDate == item.CheckoutDate).ToList();
                 // When the voucher contains any cancellation room, its other rooms are added as
-                // new details. The note goes to Descriptions, and IsSuccess stays true even when a
-                // contract is missing.
+                // new details unless an earlier room failed. The note goes to Descriptions, and a
+                // missing contract does not make IsSuccess false.
                 if (item.ReservationType != 3 && res.Rooms.Any(r => r.ReservationType == 3))
                 {
                     item.Description = "Yeni ve Iptal ";
                     errors.Description += item.Description;
-                    notify.IsSuccess = true;
                     errors.Item = item;
                     notify.Descriptions.Add(errors);
                     var oDetail = CreateRoom(item);
