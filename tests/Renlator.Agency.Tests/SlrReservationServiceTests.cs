@@ -198,5 +198,26 @@ namespace Renlator.Agency.Tests
             Assert.Empty(api.Saved());
         }
 
+        /// <summary>
+        /// A guest without an arrival flight code gets the operator's flight and no blank flight is
+        /// created; a stop sale in any of the price lists marks the room.
+        /// </summary>
+        [Fact]
+        public void AGuestWithoutAFlightTakesTheOperatorsAndAStopSaleInAnyPriceListMarksTheRoom()
+        {
+            var service = api.Service("Slr", File(api, FixedWidth, "BN", "ST"), Definitions());
+            var booking = service.GetReservations()[0];
+            foreach (var guest in booking.Customers.Concat(booking.Rooms.SelectMany(r => r.Customers)))
+                guest.ArrivalFlight = "";
+            api.Respond("Service1/GetOperatorlist.json", "[{\"RecId\":7,\"OperatorCode\":\"SLR\",\"ArrivalFlight\":300}]");
+            api.Respond("Reservation/SearchHotels.json", "[{\"StopSaleRemark\":\"closed\",\"Detail\":[{\"Amount\":100,\"Extra\":0}],\"PriceCustomer\":[]},{\"Detail\":[{\"Amount\":100,\"Extra\":0}],\"PriceCustomer\":[]}]");
+
+            Assert.True(service.SaveReservation(booking).IsSuccess);
+
+            var details = api.Saved().Single()["ReservationDetails"];
+            Assert.All(details, d => Assert.True((bool)d["StopSale"]));
+            Assert.All(details.SelectMany(d => d["ReservationDetailCustomers"]), c => Assert.Equal(300, (int)c["SrcFlightId"]));
+            Assert.DoesNotContain(api.Server.Requests.Where(r => r.PathAndQuery.Contains("UpdateFlight")), r => (string)JObject.Parse(r.Body)["FlightCode"] == "");
+        }
     }
 }

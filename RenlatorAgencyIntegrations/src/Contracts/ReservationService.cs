@@ -324,8 +324,10 @@ namespace Renlator.Agency.Integrations.Contracts {
                 if (item.DepartureAirPortId.GetValueOrDefault() > 0) {
                     guest.TrgTransfer = 1;
                 }
-                guest.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
-                guest.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
+                if (!string.IsNullOrEmpty(item.ArrivalFlight))
+                    guest.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
+                if (!string.IsNullOrEmpty(item.DepartureFlight))
+                    guest.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
 
 
                 // Only new guests are appended. Matched guests are already in the list and were
@@ -477,9 +479,8 @@ namespace Renlator.Agency.Integrations.Contracts {
 
             var priceLists = _client.SearchHotelPrice(request);
             foreach(var prc in priceLists) {
-                // Each price list overwrites the stop-sale flag, so the flag set by the last list
-                // is the one kept.
-                result.StopSale = string.IsNullOrEmpty(prc.StopSaleRemark) ? false : true;
+                // A stop-sale remark in any price list sets the stop-sale flag.
+                result.StopSale = result.StopSale || !string.IsNullOrEmpty(prc.StopSaleRemark);
                 if (prc.Detail!=null){
                     // Only rows with Extra 0 count toward the room total, and that total is
                     // multiplied by the room count.
@@ -640,8 +641,10 @@ namespace Renlator.Agency.Integrations.Contracts {
                     customer.SrcTransfer = 0;
                     customer.TrgTransfer = 0;
                 }
-                customer.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
-                customer.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
+                if (!string.IsNullOrEmpty(item.ArrivalFlight))
+                    customer.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
+                if (!string.IsNullOrEmpty(item.DepartureFlight))
+                    customer.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
 
                 if(opr != null && (customer.SrcTransferType.GetValueOrDefault()==0)) {
                     customer.SrcTransferType = opr.TransferType.GetValueOrDefault();
@@ -733,8 +736,10 @@ namespace Renlator.Agency.Integrations.Contracts {
                 if (item.DepartureAirPortId.GetValueOrDefault() > 0)
                     guest.TrgTransfer = 1;
 
-                guest.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
-                guest.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
+                if (!string.IsNullOrEmpty(item.ArrivalFlight))
+                    guest.SrcFlightId = GetFlightList(item.ArrivalFlight,0,0,item.ArrivalAirPortId.GetValueOrDefault()).RecId;
+                if (!string.IsNullOrEmpty(item.DepartureFlight))
+                    guest.TrgFlightId = GetFlightList(item.DepartureFlight,1,item.DepartureAirPortId.GetValueOrDefault(),0).RecId;
 
                 result.Add(guest);
             }
