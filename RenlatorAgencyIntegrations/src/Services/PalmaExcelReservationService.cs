@@ -659,8 +659,8 @@ namespace Renlator.Agency.Integrations.Services
                                 && r.CheckOutDate == item.CheckoutDate)?.ToList();
 
                 // When the voucher also carries a cancellation, its new rooms are added here
-                // without the duplicate checks, unless an earlier room failed. Missing contracts only set the message and do not
-                // block the add.
+                // without the duplicate checks, unless an earlier room failed. Missing contracts
+                // only set the message and do not block the add.
                 if (item.ReservationType != 3 && res.Rooms.Any(r => r.ReservationType == 3))
                 {
                     item.Description = "Yeni ve Iptal ";
